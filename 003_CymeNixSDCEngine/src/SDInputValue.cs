@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace CymeNix.SDCEngine
@@ -18,7 +19,7 @@ namespace CymeNix.SDCEngine
 			// Growing and degrowing both ramp up linearly to twice the start value at T_Max. Value
 			// 100 with T_Max 48 gives 100, 150 at period 24 and 200 at 48. values must hold
 			// T_Max+1 entries.
-			if (i_mode != SDVMode.stable && (i_mode == SDVMode.growing || i_mode == SDVMode.degrowing))
+			if (i_mode != SDVMode.stable && (i_mode == SDVMode.up || i_mode == SDVMode.down))
 				for (var f=0;f<=SDTime.T_Max;f++)
 					values[f] = i_value * (100+RANDOMRANGE*f/SDTime.T_Max)/100;
 			else
@@ -66,7 +67,7 @@ namespace CymeNix.SDCEngine
 				Dictionary<string,double> choice_table = new Dictionary<string,double> (); 
 				if (string.IsNullOrEmpty(choiceDescriptor)) 
 					return choice_table; 
-				string[] choiceComponents = choiceDescriptor.Split(',', StringSplitOptions.TrimEntries);
+				string[] choiceComponents = choiceDescriptor.Split(',').Select(s => s.Trim()).ToArray();
 				for (var i = 0; i+1<choiceComponents.Length; i+=2) {
 					double gvalue;
 					Double.TryParse(choiceComponents[i],out gvalue);

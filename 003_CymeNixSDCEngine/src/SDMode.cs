@@ -18,6 +18,7 @@ namespace CymeNix.SDCEngine
         plus_catalog,  // changes increments with each step following the list of catalogs
         minus_catalog,  // changes decrements with each step following the list of catalogs
         sdpro,  // changes towards a value in dependence of tpro and times
+        feedback, alt_am, alt_b, alt_by,  // detail input panel edits: feedback step, level step, increasing and decreasing anchor
     }
     public class SDMode
     {

@@ -13,6 +13,7 @@ namespace CymeNix.SDCEngine
         /// These properties read SDEngine.sdModel on every access, so they always reflect the
         /// current model.
         /// </summary>
+        public const int T_Min = 0;
         public static int T { get { return SDEngine.sdModel.T;  } }
         public static int T_Max { get { return SDEngine.sdModel.T_Max;  } }
         public static int T_Size { get { return SDEngine.sdModel.T_Size;  } }

@@ -329,7 +329,7 @@ namespace CymeNix.SDCEngine
         /// <summary>
         /// Clear this value to the start value (default start value is NoVal). All points in time will be assigned to the same v start value.
         /// </summary>
-        public virtual void clear(double v)
+        public virtual void clear(double v = double.NaN)
         {
             if (v < minBound) v = minBound;
             if (v > maxBound) v = maxBound;
