@@ -263,7 +263,7 @@ namespace CymeNix.SDCEngine
             else if (c == 't')
             {
                 c = getCChar();
-                if (c == squareBracket.ket) { c = getCChar(); }
+                if (c == squareBracket.ket) { c = getCChar(); t = T; }
                 else if (c == '-')
                 {
                     c = getCChar();
