@@ -403,7 +403,7 @@ namespace CymeNix.SDUIElements
 
             bool isTKind = sdv.isTargetKind;
             // Event time units get a dot every 6 steps, and all other units every 5.
-            int t_interval = SDTime.T_unit == SDTimeUnit.Event ? 6 : SDTime.T_unit == SDTimeUnit.Day ? 5 : 5;
+            int t_interval = SDTime.T_unit == SDTimeUnit.none ? 6 : SDTime.T_unit == SDTimeUnit.days ? 5 : 5;
 
             // Longer runs double the dot spacing so the markers don't merge.
             if (SDTime.T_Max > 120)
@@ -494,7 +494,7 @@ namespace CymeNix.SDUIElements
             String s;
 
             int T_events = SDTime.T_Max;
-            int t_interval = (SDTime.T_unit == SDTimeUnit.Week || SDTime.T_unit == SDTimeUnit.Event) ? 6 : 5;
+            int t_interval = (SDTime.T_unit == SDTimeUnit.weeks || SDTime.T_unit == SDTimeUnit.none) ? 6 : 5;
             // Label spacing grows with the run length so the x-axis text doesn't crowd. Example:
             // T_Max 150 with a 5-step interval gives labels every 10 steps.
             int t_points = SDTime.T_Max < 100 ? t_interval : SDTime.T_Max < 175 ? (2 * t_interval) : SDTime.T_Max <= 275 ? (5 * t_interval) : (10 * t_interval);

@@ -2,6 +2,7 @@ using CymeNix.SDCEngine;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CymeNix.SDUIElements
@@ -86,7 +87,7 @@ namespace CymeNix.SDUIElements
             comboBoxPrecision.Text = uiValue.sdV.sdPrecision;
             textBoxMinValue.Text = uiValue.sdV.v2str(uiValue.sdV.minBound);
             textBoxMaxValue.Text = uiValue.sdV.v2str(uiValue.sdV.maxBound);
-            radioButtonProVersion.Checked = (uiValue.sdV.mode == SDVMode.pro);
+            radioButtonProVersion.Checked = (uiValue.sdV.mode == SDVMode.sdpro);
 
             if (uiValue.sdV.isInputValue && uiValue.sdV.activated && !inCommentEditorMode)
             {
@@ -381,9 +382,9 @@ namespace CymeNix.SDUIElements
             // Empty text means no choices and counts as valid.
             if (string.IsNullOrWhiteSpace(textBoxInputChoice.Text)) return true;
 
-            // TrimEntries keeps empty entries, so a trailing comma as in "0, North," gives 3
+            // Empty entries are kept, so a trailing comma as in "0, North," gives 3
             // entries and fails the pair check.
-            var splits = textBoxInputChoice.Text.Split(new char[] { ',' }, StringSplitOptions.TrimEntries);
+            var splits = textBoxInputChoice.Text.Split(',').Select(s => s.Trim()).ToArray();
             // Entries come in value, descriptor pairs, so the count must be even: "0, North, 90,
             // East" gives 4.
             if (splits.Length % 2 != 0)
@@ -446,15 +447,15 @@ namespace CymeNix.SDUIElements
         private void radioButtonProVersion_Click(object sender, EventArgs e)
         {
             // Switching off returns early, so the info message only ever follows switching on.
-            if (uiValue.sdV.mode == SDVMode.pro)
+            if (uiValue.sdV.mode == SDVMode.sdpro)
             {
-                uiValue.sdV.mode = SDVMode.normal;
+                uiValue.sdV.mode = SDVMode.stable;
                 radioButtonProVersion.Checked = false;
                 return;
             }
             else
             {
-                uiValue.sdV.mode = SDVMode.pro;
+                uiValue.sdV.mode = SDVMode.sdpro;
                 radioButtonProVersion.Checked = true;
             }
             

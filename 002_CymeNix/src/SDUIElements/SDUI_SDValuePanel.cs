@@ -301,7 +301,7 @@ namespace CymeNix.SDUIElements {
             // top.
             SDValue new_sdv = isInputValuePanel ? new SDInputValue() as SDValue : new SDTargetValue() as SDValue;
             new_sdv.uiTitle = SDEngine.sdModel.NewCatalogValueStr;
-            new_sdv.mode = SDVMode.CatalogNormal;
+            new_sdv.mode = SDVMode.minus_catalog;
             if (isInputValuePanel) SDEngine.sdModel.sdInputValues.Insert(0, new_sdv as SDInputValue);
             else SDEngine.sdModel.sdTargetValues.Insert(0, new_sdv as SDTargetValue);
             var new_uiv = this.addNewUIValue(new_sdv);

@@ -192,7 +192,7 @@ namespace CymeNix.SDUIElements {
 		protected virtual void uiRadioEdit_MouseClick(object sender, MouseEventArgs mea) {
 			Cursor = Cursors.AppStarting;
 			if(sdV.isCatalogValue && !uiValueEditorReady) {
-				sdV.mode = sdV.isPlusCatalog ? SDVMode.CatalogMinus : SDVMode.CatalogPlus;
+				sdV.mode = sdV.isPlusCatalog ? SDVMode.minus_catalog : SDVMode.plus_catalog;
 				updateUIRadio(true);
 				fire_uiv_CatalogChanged(this, null);
 			} else {
@@ -226,7 +226,7 @@ namespace CymeNix.SDUIElements {
 		private void uiRadioEdit_DoubleClick(object sender, EventArgs e) {
 			Cursor = Cursors.AppStarting;
 			if (sdV.isCatalogValue) {
-				sdV.mode = sdV.isPlusCatalog ? SDVMode.CatalogMinus : SDVMode.CatalogPlus;
+				sdV.mode = sdV.isPlusCatalog ? SDVMode.minus_catalog : SDVMode.plus_catalog;
 				updateUIRadio(true);
 				fire_uiv_CatalogChanged(this, null);
 			} else {
@@ -529,9 +529,9 @@ namespace CymeNix.SDUIElements {
 			if (!sdV.isCatalogValue && !sdV.isProRestrictedField) {
 				if (SDValue.isValue(a_value)) {
 					sdV.cvt = a_value;
-					// In Different mode the parsed value is also passed to clear, on top of being
+					// In stable mode the parsed value is also passed to clear, on top of being
 					// set as cvt.
-					if (sdV.mode == SDVMode.Different) {
+					if (sdV.mode == SDVMode.stable) {
 						sdV.clear(a_value);
 					}
 					SDEngine.sdModel.isModified = true;
