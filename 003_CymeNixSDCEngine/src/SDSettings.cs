@@ -59,6 +59,8 @@ namespace CymeNix.SDCEngine
         public static string SDBaseInstallFolder { get { return AppDomain.CurrentDomain.BaseDirectory; } }
         public static string SDBaseInstallOfficeFolder { get { return Path.Combine(SDBaseInstallFolder, "_Office"); } }
         public static string onAlnevanAndObdetixCalnovelSongPath { get { return Path.Combine(SDBaseInstallFolder, "media", "song.mp3"); } }
+        public const string SDAutoSaveModelFilename = "AutoSave.xml";
+        public const string XMILE_FileFilter = "XMILE Simulation Models (*.xml;*.xmile)|*.xml;*.xmile|All files (*.*)|*.*";
 
         // MARK: user options
 
@@ -81,6 +83,16 @@ namespace CymeNix.SDCEngine
         {
             if (string.IsNullOrWhiteSpace(lang)) lang = "en";
             return (uiActiveLanguages ?? "").Contains(lang.Trim());
+        }
+
+        /// <summary>
+        /// The model order as stored in the settings: each title ends with '|', and a '\' or '|'
+        /// inside a title is escaped with '\'. "" stands for no order. SDEngine.loadDefaultSDModelsFromDisk
+        /// reads it back.
+        /// </summary>
+        public static string ToConfigString(IEnumerable<string> titles)
+        {
+            return string.Concat(titles.Select(title => title.Replace("\\", "\\\\").Replace("|", "\\|") + "|"));
         }
 
         // MARK: colours

@@ -412,6 +412,12 @@ namespace CymeNix.SDCEngine
         /// </summary>
         public double assign(double v, int t) { return values [t] = cbound (v); }
 
+        /// <summary>
+        /// A copy of every period as stored, unbounded and independent of the current model's
+        /// T_Max, so a model that is not the current one can be saved.
+        /// </summary>
+        public double[] getValues() { return (double[]) values.Clone (); }
+
         public string getSDTypeChar()
         {
             return
