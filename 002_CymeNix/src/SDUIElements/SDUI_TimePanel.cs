@@ -30,7 +30,7 @@ namespace CymeNix.SDUIElements {
 		/// <summary>
 		/// Left and right margin of the scale inside the ruler, in pixels.
 		/// </summary>
-		private const int gpix_Margin = 12;
+		private const int gpix_Margin = 16;
 		#endregion
 
 		#region Methods
@@ -93,9 +93,9 @@ namespace CymeNix.SDUIElements {
 
 		#region GUI Interaction & Methods
 		/// <summary>
-		/// Every period gets a tick when periods are at least 4 px apart, else every t_interval-th.
-		/// Labels start at every t_points-th period and double their spacing until they are 28 px
-		/// apart.
+		/// Every period gets a tick when periods are at least 4 px apart, else every t_interval-th,
+		/// or every second one beyond 275. Labels start at every t_points-th period and double their
+		/// spacing until they are 28 px apart; T_Max is labelled when it has that room.
 		/// </summary>
 		private void uiRuler_Paint(object sender, PaintEventArgs e) {
 			if (t_points == 0)
@@ -113,9 +113,9 @@ namespace CymeNix.SDUIElements {
 				g.DrawLine(pen, getXPos(0), y0, getXPos(SDTime.T_Max), y0);
 				for (int t = 0; t <= SDTime.T_Max; t++) {
 					float posx = getXPos(t);
-					if (drawTical || t % t_interval == 0)
+					if (drawTical || (SDTime.T_Max <= 275 ? t % t_interval == 0 : t % (2 * t_interval) == 0))
 						g.DrawLine(pen, posx, y0 - (t % t_points == 0 ? 5 : 3), posx, y0);
-					if (t % label_points == 0 || t == SDTime.T_Max) {
+					if (t % label_points == 0 || (t == SDTime.T_Max && width * (t % label_points) / SDTime.T_Max >= 28)) {
 						string s = t.ToString();
 						g.DrawString(s, Font, brush, posx - g.MeasureString(s, Font).Width / 2, y0 + 2);
 					}
