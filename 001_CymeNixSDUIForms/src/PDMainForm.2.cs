@@ -39,14 +39,14 @@ namespace CymeNix.SDUIForms
                 // This places the 48 px icon row 4 px above the bottom of the banner header.
                 int header_y = panelHeaderBG.Height - 48 - 4;
 
-                ui_dynamicons.Size = new Size(48, 48);
+                ui_alrovio.Size = new Size(48, 48);
                 ui_mirror.Size = new Size(48, 48);
                 ui_selectModel.Size = new Size(48, 48);
                 ui_dynamic_idea.Size = new Size(48, 48);
                 ui_dynamic_qs.Size = new Size(48, 48);
                 ui_dynamic_growth.Size = new Size(48, 48);
 
-                ui_dynamicons.Location = new Point(24, header_y);
+                ui_alrovio.Location = new Point(24, header_y);
                 ui_mirror.Location = new Point(24 + 48 + 4, header_y);
                 ui_selectModel.Location = new Point(24 + 48 + 4 + 48 + 4, header_y);
                 // The three right-hand icons are aligned to the right edge with a 24 px margin and
@@ -77,14 +77,14 @@ namespace CymeNix.SDUIForms
                 ui_mirror.Visible = false;
                 ui_dynamic_growth.Visible = false;
 
-                ui_dynamicons.Size = new Size(48, 48);
+                ui_alrovio.Size = new Size(48, 48);
                 ui_mirror.Size = new Size(48, 48);
                 ui_selectModel.Size = new Size(48, 48);
                 ui_dynamic_idea.Size = new Size(48, 48);
                 ui_dynamic_qs.Size = new Size(48, 48);
                 ui_dynamic_growth.Size = new Size(48, 48);
 
-                ui_dynamicons.Location = new Point(24, 6);
+                ui_alrovio.Location = new Point(24, 6);
                 ui_selectModel.Location = new Point(24 + 48 + 4, 6);
                 ui_dynamic_idea.Location = new Point(panelHeaderBG.Width - 24 - 48 - 48 - 4, 6);
                 ui_dynamic_qs.Location = new Point(panelHeaderBG.Width - 24 - 48, 6);
@@ -279,7 +279,7 @@ namespace CymeNix.SDUIForms
             return new_model;
         }
 
-        public bool saveSimulationModel(SDModel save_sdmodel, bool show_dialog, bool reload_sdmodel)
+        public bool saveSimulationModel(SDModel save_sdmodel, bool show_dialog = false, bool reload_sdmodel = false)
         {
             bool saved_model = false;
 
