@@ -87,7 +87,7 @@ namespace CymeNix.SDUIForms
             (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).updateUIValues();
             (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).updateUIValues();
 
-            this.pdMainForm.uiDetailInputPanel.refreshTextboxValues(forceGraphANDTableRefresh: true);
+            this.pdMainForm.uiDetailInputPanel.refreshTextboxValues(true);
 
             (pdMainForm.uiDetailInputPanel as SDUI_ResultGraphPanel).updateUITheme();
             this.pdMainForm.uiResultGraphPanel.updateUITheme();

@@ -28,7 +28,7 @@ namespace CymeNix.SDUIForms
 
             switch (SDEngine.sdModel.T_unit)
             {
-                case SDTimeUnit.Hours:
+                case SDTimeUnit.hours:
                     this.comboBoxStartYear.Items.Clear();
                     this.comboBoxStartMonth.Items.Clear();
 
@@ -46,7 +46,7 @@ namespace CymeNix.SDUIForms
                     this.comboBoxStartDay.Text = "-/-";
                     break;
 
-                case SDTimeUnit.Months:
+                case SDTimeUnit.months:
                     this.comboBoxStartYear.Items.Clear();
                     this.comboBoxStartMonth.Items.Clear();
 
@@ -96,8 +96,8 @@ namespace CymeNix.SDUIForms
         public void displaySDModelCurrencyUnit()
         {
             this.comboBoxCurrencyUnit.Items.Clear();
-            foreach (string c in SDSettings.stdCurrencyUnits.Split(',', StringSplitOptions.TrimEntries))
-                this.comboBoxCurrencyUnit.Items.Add(c);
+            foreach (string c in SDSettings.stdCurrencyUnits.Split(','))
+                this.comboBoxCurrencyUnit.Items.Add(c.Trim());
             this.comboBoxCurrencyUnit.Text = SDEngine.sdModel.sdCurrencyUnit;
         }
 
@@ -134,7 +134,7 @@ namespace CymeNix.SDUIForms
             // The month list is filled again after a switch from Hours, which leaves only "-/-",
             // to a unit that needs a real month.
             if (this.comboBoxStartMonth.Items.Count != 12)
-                if (SDEngine.sdModel.T_unit == SDTimeUnit.Days || SDEngine.sdModel.T_unit == SDTimeUnit.Weeks || SDEngine.sdModel.T_unit == SDTimeUnit.Months)
+                if (SDEngine.sdModel.T_unit == SDTimeUnit.days || SDEngine.sdModel.T_unit == SDTimeUnit.weeks || SDEngine.sdModel.T_unit == SDTimeUnit.months)
                 {
                     this.comboBoxStartMonth.Items.Clear();
                     for (int c = 1; c <= 12; c++)

@@ -437,7 +437,7 @@ namespace CymeNix.SDUIForms
 
       SDModel sel_sdmodel = listBoxSDModels.SelectedItem as SDModel;
 
-      pdMain.saveSimulationModel(sel_sdmodel, dialogOpenSaveAs: true);
+      pdMain.saveSimulationModel(sel_sdmodel, true);
     }
 
 
