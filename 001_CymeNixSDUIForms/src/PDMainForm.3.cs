@@ -20,7 +20,7 @@ namespace CymeNix.SDUIForms
     {
         internal void loadMainUISettings(bool save_final_settings = false)
         {
-            Version app_version = Assembly.GetEntryAssembly().GetName().Version;
+            Version app_version = Assembly.GetExecutingAssembly().GetName().Version;
 
             #region Auto-Upgrade Previous App-Versions and Setup Settings - Licensing Base: 2016.
 
