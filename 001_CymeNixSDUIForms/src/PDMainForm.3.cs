@@ -509,6 +509,9 @@ namespace CymeNix.SDUIForms
 
         void MainForm_FormClosing(object sender, FormClosingEventArgs fce)
         {
+            // Application.Exit in ExitPDApplication closes this form once more. .NET returns at
+            // once from that nested Exit, Mono does not, so the second closing ends here.
+            if (fce.CloseReason == CloseReason.ApplicationExitCall) return;
             var checkModDialog = true;
             // The dialog is skipped when there is no model or it is unchanged, and closing then
             // goes ahead.

@@ -435,7 +435,8 @@ namespace CymeNix.SDUIForms
         {
             SDEngine.getSDModelByTitle(comboBoxSimulationModels.Text);
             //
-            if (startingUp && SDEngine.sdModel.isNewSDModel)
+            // As on the main form, the closing that Application.Exit repeats ends here on Mono.
+            if (startingUp && SDEngine.sdModel.isNewSDModel && e.CloseReason != CloseReason.ApplicationExitCall)
             {
                 // Any exception from exiting is swallowed so that form closing still finishes.
                 try { pdMain.ExitPDApplication(); } catch (Exception exc) { _ = exc.Message; }
@@ -943,6 +944,9 @@ namespace CymeNix.SDUIForms
             BringToFront();
             Activate();
             base.ShowDialog();
+            // The selector ends by hiding itself; Mono then leaves the forms that ShowDialog
+            // disabled still disabled, so they are enabled again here.
+            foreach (Form form in Application.OpenForms) form.Enabled = true;
         }
     }
 
