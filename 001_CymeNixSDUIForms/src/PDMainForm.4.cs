@@ -167,9 +167,8 @@ namespace CymeNix.SDUIForms
                 {
                     // UseShellExecute must be true on .NET 6, where it defaults to false. Without
                     // it, a URL or mailto string would be treated as an executable file name and
-                    // the start would fail. Mono on Unix finds xdg-open for the shell but no longer
-                    // runs it (mono/mono#19836), so there the link is handed to xdg-open directly.
-                    Process.Start( Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo( "xdg-open", "\"" + my_web_link + "\"" ) : new ProcessStartInfo { FileName = my_web_link, UseShellExecute = true } );
+                    // the start would fail.
+                    Process.Start( SDUI_Value.ShellStartInfo( my_web_link ) );
                     // The reward of 2 coins is added only after Process.Start returns without
                     // throwing. Blocked or failed links earn nothing. Handlers that open several
                     // links in one click earn 2 coins per link that succeeds.
@@ -212,8 +211,7 @@ namespace CymeNix.SDUIForms
                       || myFileExtension == ".pdf" || myFileExtension == ".docx" || myFileExtension == ".xlsx"
                       || myFileExtension == ".csv" || myFileExtension == ".txt" || myFileExtension == ".config" )  )
                 {
-                    // As in OpenWebLink, Mono on Unix hands the document to xdg-open directly.
-                    Process.Start( Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo( "xdg-open", "\"" + full_file_path + "\"" ) : new ProcessStartInfo { FileName = full_file_path, UseShellExecute = true } );
+                    Process.Start( SDUI_Value.ShellStartInfo( full_file_path ) );
                     System.Threading.Thread.Sleep( 750 );
                 }
                 else

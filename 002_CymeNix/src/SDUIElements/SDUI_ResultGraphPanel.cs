@@ -402,7 +402,7 @@ namespace CymeNix.SDUIElements
                 return;
 
             bool isTKind = sdv.isTargetKind;
-            // Event time units get a dot every 6 steps, and all other units every 5.
+            // Event (none) time units get a dot every 6 steps, and all other units every 5.
             int t_interval = SDTime.T_unit == SDTimeUnit.none ? 6 : SDTime.T_unit == SDTimeUnit.days ? 5 : 5;
 
             // Longer runs double the dot spacing so the markers don't merge.

@@ -423,7 +423,7 @@ namespace CymeNix.SDUIElements
                     // step from T_Min upwards, in order. This holds while T_Min is 0.
                     int t = uiValue1Texts.IndexOf(uiText);
                     uiValue1.sdV.assign(val, t);
-                    if (uiValue1.sdV.isInputValue && uiValue1.sdV.mode != SDVMode.free_steps)      // Any explicit input value assignment gets the UIN (User Input) mode, e.g., to distinguish from estimated values.
+                    if (uiValue1.sdV.isInputValue && uiValue1.sdV.mode != SDVMode.free_steps)      // Any explicit input value assignment gets the free_steps (user input) mode, e.g., to distinguish from estimated values.
                         uiValue1.sdV.mode = SDVMode.free_steps;
                     UIV_InputValueChanged?.Invoke(uiValue1, null);              // Notify Model of SDValue change.
                     // During Validating (e != null) only the value is stored. Stepping time there
@@ -442,7 +442,7 @@ namespace CymeNix.SDUIElements
                 {
                     int t = uiValue2Texts.IndexOf(uiText);
                     uiValue2.sdV.assign(val, t);
-                    if (uiValue2.sdV.isInputValue && uiValue2.sdV.mode != SDVMode.free_steps)      // Any explicit input value assignment gets the UIN (User Input) mode, e.g., to distinguish from estimated values.
+                    if (uiValue2.sdV.isInputValue && uiValue2.sdV.mode != SDVMode.free_steps)      // Any explicit input value assignment gets the free_steps (user input) mode, e.g., to distinguish from estimated values.
                         uiValue2.sdV.mode = SDVMode.free_steps;
                     UIV_InputValueChanged?.Invoke(uiValue2, null);                  // Notify Model of SDValue change.
                     if (e == null)                                              // Only change time when this event handler is activated with e == null.

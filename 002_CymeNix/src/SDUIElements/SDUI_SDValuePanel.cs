@@ -694,8 +694,7 @@ namespace CymeNix.SDUIElements {
             try { 
                 // UseShellExecute must be true on .NET 6 for a web link to open in the default
                 // browser.
-                ProcessStartInfo startInfo = new ProcessStartInfo() { FileName = web_link, UseShellExecute = true };
-                Process.Start(startInfo);
+                Process.Start(SDUI_Value.ShellStartInfo(web_link));
                 Thread.Sleep(1000);
                 // The counter rises by two only when starting the process did not throw.
                 SDSettings.dnaCoins++;

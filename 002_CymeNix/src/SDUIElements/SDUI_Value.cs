@@ -601,6 +601,13 @@ namespace CymeNix.SDUIElements {
 			}
 		}
 		/// <summary>
+		/// Starts a link or document through the desktop shell. Mono on Unix finds xdg-open for the
+		/// shell but does not run it, so there the target is handed to xdg-open directly.
+		/// </summary>
+		public static ProcessStartInfo ShellStartInfo(string target) {
+			return Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + target + "\"") : new ProcessStartInfo { FileName = target, UseShellExecute = true };
+		}
+		/// <summary>
 		/// Perfect Privacy mode blocks the link and returns false. UseShellExecute must be true on
 		/// .NET 6 for a URL to open in the default browser. True is returned only after
 		/// Process.Start succeeded, and the UI thread then sleeps 750 ms.
@@ -613,11 +620,7 @@ namespace CymeNix.SDUIElements {
 									MessageBoxButtons.OK);
 			} else {
 				try {
-					var pinfo = new ProcessStartInfo {
-						FileName = my_web_link,
-						UseShellExecute = true
-					};
-					Process.Start(pinfo);
+					Process.Start(ShellStartInfo(my_web_link));
 					SDSettings.dnaCoins++;
 					SDSettings.dnaCoins++;
 					System.Threading.Thread.Sleep(750);
@@ -654,11 +657,8 @@ namespace CymeNix.SDUIElements {
 						 full_file_path.EndsWith(".config")
 					)
 				) {
-					var px = new ProcessStartInfo {
-						FileName = full_file_path,
-						UseShellExecute = true,
-						WindowStyle = wstyle
-					};
+					var px = ShellStartInfo(full_file_path);
+					px.WindowStyle = wstyle;
 					Process.Start(px);
 					System.Threading.Thread.Sleep(750);
 				} else {
