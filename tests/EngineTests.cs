@@ -108,6 +108,31 @@ namespace CymeNix.Tests
         }
 
         [Fact]
+        public void Rename_LeavesLongerKeynamesThatStartWithTheOldOne()
+        {
+            var m = evaluated(new SDModel_New());
+            var sales = m.sdInputValues.First(x => x.uiTitle == "Sales Revenue");
+            foreach (string title in new[] { "Production", "Income" })
+            {
+                string old_keyname = sales.keyname;
+                sales.uiTitle = title;
+                sales.applyNewTitleAndKeynameToMathFunctions(m.ensureUniqueTitle(sales), old_keyname);
+            }
+            Assert.Equal("i_Income - i_ProductionCost", target(m, "Net Profit").MathFunction);
+        }
+
+        [Fact]
+        public void StepTime_GoesFromTheGivenPeriodAndWrapsPastTheLast()
+        {
+            var m = new SDModel_New();
+            m.stepTime(m.T_Max);
+            Assert.Equal(0, m.T);
+            m.T = m.T_Max;
+            m.stepTime(5);
+            Assert.Equal(6, m.T);
+        }
+
+        [Fact]
         public void IntegrateStockValue_RecomputesTheStockFromItsNewStartValue()
         {
             var m = evaluated(new SDModel_New());
@@ -186,6 +211,10 @@ namespace CymeNix.Tests
             Assert.Equal(index, SDEngine.updateSDModelList(twin));
             Assert.Same(twin, SDEngine.getSDModelByTitle("Twin Model"));
             Assert.DoesNotContain(first, SDEngine.sdModels);
+            var modified = new SDModel_New("Twin Model *");
+            Assert.Equal(index, SDEngine.updateSDModelList(modified));
+            Assert.Equal(index, SDEngine.updateSDModelList(twin));
+            Assert.DoesNotContain(modified, SDEngine.sdModels);
             Assert.Same(current, SDEngine.sdModel);
         }
     }

@@ -76,14 +76,15 @@ namespace CymeNix.SDCEngine
         }
 
         /// <summary>
-        /// Lists m in sdModels, in place of a model with the same title, and returns its index.
+        /// Lists m in sdModels, in place of a model with the same title, the " *" marker of a
+        /// modified model aside, and returns its index.
         /// </summary>
         public static int updateSDModelList(SDModel m)
         {
             int index = sdModels.IndexOf(m);
             if (index < 0)
             {
-                index = sdModels.FindIndex(x => x.uiTitle == m.uiTitle);
+                index = sdModels.FindIndex(x => x.uiTitle.Replace(" *", "") == m.uiTitle.Replace(" *", ""));
                 if (index >= 0)
                     sdModels[index] = m;
                 else

@@ -174,10 +174,10 @@ namespace CymeNix.SDCEngine
 		}
 		public override string ToString() { return uiTitle; }
 		/// <summary>
-		/// The wrap test reads the current T while the new value comes from t. With t equal to T
-		/// and T_Max 48, 47 steps to 48 and 48 steps to 0.
+		/// Steps from period t to the next one, wrapping past T_Max to 0. With T_Max 48, 47 steps
+		/// to 48 and 48 steps to 0.
 		/// </summary>
-		public void stepTime(int t) { T = (T < T_Max) ? t + 1 : 0; }
+		public void stepTime(int t) { T = (t < T_Max) ? t + 1 : 0; }
 
 		public SDInputValue findSDInputValue(string i_keyname) {
             foreach (SDInputValue a_sdiv in sdInputValues)

@@ -55,6 +55,24 @@ namespace CymeNix.SDCEngine
 			return false;
 		}
 
+		/// <summary>
+		/// Rewrites each occurrence of keyname that referencesKeyname counts: "i_Cost" becomes
+		/// new_keyname in "i_Cost * 2", but "i_CostX" stays.
+		/// </summary>
+		public static string replaceKeyname(string formula, string keyname, string new_keyname) {
+			if (!referencesKeyname(formula, keyname))
+				return formula;
+			StringBuilder str = new StringBuilder();
+			int last = 0;
+			for (int pos = formula.IndexOf(keyname, StringComparison.Ordinal); pos >= 0; pos = formula.IndexOf(keyname, pos + 1, StringComparison.Ordinal)) {
+				if (pos >= last && !isIdentifierAt(formula, pos - 1) && !isIdentifierAt(formula, pos + keyname.Length)) {
+					str.Append(formula, last, pos - last).Append(new_keyname);
+					last = pos + keyname.Length;
+				}
+			}
+			return str.Append(formula, last, formula.Length - last).ToString();
+		}
+
 		static bool isIdentifierAt(string str, int pos) { return hasTerminalAt(str, pos) || (pos >= 0 && pos < str.Length && str[pos] == '#'); }
 
 		// MARK: logic

@@ -1078,7 +1078,7 @@ namespace CymeNix.SDCEngine
                 foreach (var otgt in outgoingSDTargets)
                 {
                     if(SDTargetValue.referencesKeyname(otgt.MathFunction,old_keyname))
-                        otgt.MathFunction = otgt.MathFunction.Replace(old_keyname, new_keyname);
+                        otgt.MathFunction = SDTargetValue.replaceKeyname(otgt.MathFunction, old_keyname, new_keyname);
                 }
 
                 // Stock values also get their start value equation updated, which is separate from
@@ -1087,7 +1087,7 @@ namespace CymeNix.SDCEngine
                 foreach (var otgt in toutg)
                 {
                     if (SDTargetValue.referencesKeyname(( otgt as SDStockValue).StartValueEquation, old_keyname))
-                        (otgt as SDStockValue).assignStartValue((otgt as SDStockValue).StartValueEquation.Replace(old_keyname, new_keyname));
+                        (otgt as SDStockValue).assignStartValue(SDTargetValue.replaceKeyname((otgt as SDStockValue).StartValueEquation, old_keyname, new_keyname));
                 }
             }
             else if (SDTargetValue.referencesKeyname (MathFunction, "i_NewInputValue"))
