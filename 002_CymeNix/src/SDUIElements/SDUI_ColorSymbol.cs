@@ -7,9 +7,9 @@ using CymeNix.SDCEngine;
 
 namespace CymeNix.SDUIElements {
 	/// <summary>
-	/// The colored [i]/[T]/[S] marker of a value: a circle in sdV.uiColor. Markers below 16 px, as
-	/// in the result graph, are drawn white filled with a colored border. In check mark mode only
-	/// the BackgroundImage shows.
+	/// The colored [i]/[T]/[S] marker of a value: a circle in sdV.uiColor, with a white square on it
+	/// when SDSettings.showWhiteSquare is set. Markers below 16 px, as in the result graph, are drawn
+	/// white filled with a colored border. In check mark mode only the BackgroundImage shows.
 	/// </summary>
 	public class SDUI_ColorSymbol : UserControl {
 
@@ -91,8 +91,11 @@ namespace CymeNix.SDUIElements {
 			} else {
 				using (SolidBrush brush = new SolidBrush(color))
 					g.FillEllipse(brush, circle);
-				// Bright colors get dark text, dark colors white text.
-				Brush text_brush = color.GetBrightness() > 0.6f ? Brushes.Black : Brushes.White;
+				// The "Show White Square" option puts a white square behind the letter.
+				if (SDSettings.showWhiteSquare)
+					g.FillRectangle(Brushes.White, circle.X + circle.Width / 4, circle.Y + circle.Height / 4, circle.Width / 2, circle.Height / 2);
+				// Bright colors and the white square get dark text, dark colors white text.
+				Brush text_brush = SDSettings.showWhiteSquare || color.GetBrightness() > 0.6f ? Brushes.Black : Brushes.White;
 				StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 				g.DrawString(sdV.getSDTypeChar(), Font, text_brush, circle, sf);
 			}

@@ -540,7 +540,7 @@ namespace CymeNix.SDUIElements
             double val = detailValue.sdV.cvt;
 
             // Without textbox input the target comes from the range of the unedited curve, chosen
-            // by mode: alt_by aims above the start value and alt_b below it, and a start value of
+            // by mode: alt_by aims above the start value, alt_b and down below it, and a start value of
             // zero uses the largest magnitude of min and max.
             if (from_textbox)
                 detV = SDValue.str2v(uiAnchorValueBox.Text);
@@ -548,7 +548,7 @@ namespace CymeNix.SDUIElements
                 detV = val > 0 ? uiValue.sdV.maxOfValues
                          : val < 0 ? uiValue.sdV.maxOfValues / 2
                          : Math.Max(Math.Abs(uiValue.sdV.minOfValues), Math.Abs(uiValue.sdV.maxOfValues));
-            else if (detailValue.newMode == SDVMode.alt_b)
+            else if (detailValue.newMode == SDVMode.alt_b || detailValue.newMode == SDVMode.down)
                 detV = val > 0 ? (uiValue.sdV.minOfValues)
                          : val < 0 ? 2 * (uiValue.sdV.minOfValues)
                          : -Math.Max(Math.Abs(uiValue.sdV.minOfValues), Math.Abs(uiValue.sdV.maxOfValues));
@@ -598,11 +598,12 @@ namespace CymeNix.SDUIElements
             // reset cvt & mode from orig
             detailValue.sdV.init(origValue.sdV);
 
-            // back to original mode ->  reset all
-            if (savedValue.sdV.mode == origValue.sdV.mode)
+            // back to original mode ->  reset all; savedValue counts only for the value it was saved from
+            if (savedValue.sdV.keyname != origValue.sdV.keyname || savedValue.sdV.mode == origValue.sdV.mode)
             {
-                detailValue.sdV.init(origValue.sdV);
                 origValue.initModeBox();
+                uiValue.init(origValue);
+                detailValue.init(origValue);
                 refreshTextboxValues(false);
                 updateAcceptIcons();
             }

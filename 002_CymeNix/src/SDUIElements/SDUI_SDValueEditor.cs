@@ -346,10 +346,12 @@ namespace CymeNix.SDUIElements
     //! used by PopupEditor to close editor after dialog OK button was pressed
     public void commitSDValueEditor(SDUI_Value uiv)
     {
-      // Only target kinds are reassigned here. Input values and comments are left as the popup set
-      // them.
+      // Only target kinds are reassigned here. Input values and comments are left as the popup or
+      // the row set them; a changed input recomputes the targets.
       if (uiv.sdV.isTargetKind)
         assignMathFunctionOrComment();
+      else if (uiv.sdV.isInputValue)
+        UIV_FireInputValueChanged?.Invoke(uiv, null);
 
       Visible = false;
       uiTargetFormulaEditor.Visible = false;
@@ -525,6 +527,7 @@ namespace CymeNix.SDUIElements
          // Title and unit are applied before the number.
          uiV.assignUIEditorTitleUnitValue();
          uiV.assignUIValue(uiTargetFormulaTextBox.Text);
+         UIV_FireInputValueChanged?.Invoke(uiV, null);
 
          // The number is selected so the next keystroke replaces it.
          uiTargetFormulaTextBox.SelectAll();
