@@ -576,6 +576,7 @@ namespace CymeNix.SDUIForms
             // value.
             SDSettings.showToolTipsOnClick =
                 Properties.Settings.Default.Option_ShowToolTipsOnClick = showToolTipsOnClickToolStripMenuItem.Checked;
+            uiSettings.checkBoxShowToolTips.Checked = showToolTipsOnClickToolStripMenuItem.Checked;
         }
 
         internal void setHelpIconTitles()

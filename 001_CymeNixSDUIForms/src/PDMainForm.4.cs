@@ -379,6 +379,11 @@ namespace CymeNix.SDUIForms
                 // not exist yet, in which case OpenDocumentFile shows its not-found warning rather
                 // than throwing.
                 myConfigFile = ConfigurationManager.OpenExeConfiguration( ConfigurationUserLevel.PerUserRoamingAndLocal ).FilePath;
+                // Mono names a path there that its settings never use; they are saved to a
+                // user.config under the program's folder in the local application data.
+                if( !File.Exists( myConfigFile ) )
+                    myConfigFile = Directory.GetFiles( Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ), Application.CompanyName ), "user.config", SearchOption.AllDirectories )
+                                            .OrderBy( File.GetLastWriteTime ).LastOrDefault() ?? myConfigFile;
                 // The .config extension is on the OpenDocumentFile allow-list, so an existing user
                 // config opens in its associated editor.
                 OpenDocumentFile( myConfigFile );

@@ -96,7 +96,8 @@ namespace CymeNix.SDUIForms
         }
 
         /// <summary>
-        /// The flag makes repeated calls no-ops, so at most one autosave thread is ever created.
+        /// The flag makes repeated calls no-ops while a worker runs, so at most one autosave thread
+        /// runs at a time; the worker clears it when it ends.
         /// </summary>
         internal void startAutoSaveFeatureThread()
         {
@@ -136,6 +137,7 @@ namespace CymeNix.SDUIForms
                     Thread.Sleep(1000);
                 }
             }
+            autoSaveFeatureThreadStarted = false;
         }
 
 

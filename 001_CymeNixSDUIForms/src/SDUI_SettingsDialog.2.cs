@@ -165,10 +165,9 @@ namespace CymeNix.SDUIForms
             for (int c = 1; c <= DateTime.DaysInMonth(startYear, m); c++)
                 this.comboBoxStartDay.Items.Add(c.ToString());
 
-            // Items holds strings, so Contains with an int never matches and the day is always
-            // reset to "1" here. buttonToday_Click sets the real day after this call.
-            if (!this.comboBoxStartDay.Items.Contains(startDay))
-                this.comboBoxStartDay.Text = "1";
+            // Items holds strings. A day the new month lacks is reset to "1"; buttonToday_Click sets
+            // the real day after this call.
+            this.comboBoxStartDay.Text = this.comboBoxStartDay.Items.Contains(startDay.ToString()) ? startDay.ToString() : "1";
 
             this.suppressEvents = false;
         }

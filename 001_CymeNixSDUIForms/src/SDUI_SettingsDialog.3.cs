@@ -38,13 +38,13 @@ namespace CymeNix.SDUIForms
                            Path.Combine(SDSettings.SDHomeOfficeFolder, "_archive.old"));
 
           // Archive current (any SD Office) documents
-          Directory.Move(Path.Combine(SDSettings.SDHomeFolder, "SD Office"), Path.Combine(SDSettings.SDHomeFolder, "SD Office.old"));
-          // The new empty "SD Office" is created before the old copy moves on, so the office path
+          Directory.Move(SDSettings.SDHomeOfficeFolder, SDSettings.SDHomeOfficeFolder + ".old");
+          // The new empty office folder is created before the old copy moves on, so the office path
           // exists again right away.
-          Directory.CreateDirectory(Path.Combine(SDSettings.SDHomeFolder, "SD Office"));
+          Directory.CreateDirectory(SDSettings.SDHomeOfficeFolder);
           // The target "_archive" was freed by the move above. If that folder still existed, this
-          // move would throw and leave "SD Office.old" behind.
-          Directory.Move(Path.Combine(SDSettings.SDHomeFolder, "SD Office.old"),
+          // move would throw and leave the ".old" folder behind.
+          Directory.Move(SDSettings.SDHomeOfficeFolder + ".old",
                          Path.Combine(SDSettings.SDHomeOfficeFolder, "_archive"));
 
 
@@ -315,10 +315,9 @@ namespace CymeNix.SDUIForms
 
       if (listBoxSDModels.Items.Count == 0) return;
 
-      // The selected list index is used directly as an index into SDEngine.sdModels. This holds
-      // only while the list box shows every model in engine order, with no language filter. With
-      // nothing selected the index is -1 and the indexer throws.
-      SDModel sdModel = SDEngine.sdModels[listBoxSDModels.SelectedIndex];
+      // The selected list item is taken, as up and down do, so a language filter that hides models
+      // does not shift it. With nothing selected the index is -1 and the indexer throws.
+      SDModel sdModel = listBoxSDModels.Items[listBoxSDModels.SelectedIndex] as SDModel;
       List<SDModel> newSDModelList = new List<SDModel>();
       newSDModelList.Add(sdModel);
       foreach (SDModel sdMdl in SDEngine.sdModels)
@@ -384,7 +383,7 @@ namespace CymeNix.SDUIForms
 
       if (listBoxSDModels.Items.Count == 0) return;
 
-      SDModel sdModel = SDEngine.sdModels[listBoxSDModels.SelectedIndex];
+      SDModel sdModel = listBoxSDModels.Items[listBoxSDModels.SelectedIndex] as SDModel;
       List<SDModel> newSDModelList = new List<SDModel>();
       foreach (SDModel sdMdl in SDEngine.sdModels)
       {

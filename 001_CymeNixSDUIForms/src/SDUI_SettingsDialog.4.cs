@@ -97,10 +97,10 @@ namespace CymeNix.SDUIForms
             // Checked is not tested, so this runs in both cases.
             try
             {
-                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://www.product-site.example");
+                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://www.sim-portal-com.example");
                 // Stored only after the replace succeeds, so the website and domain always change
                 // together.
-                SDSettings.uiWebsiteDomain = "https://www.product-site.example";
+                SDSettings.uiWebsiteDomain = "https://www.sim-portal-com.example";
 
             }
             catch (Exception)
@@ -117,8 +117,8 @@ namespace CymeNix.SDUIForms
         {
             try
             {
-                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://product-blog.example");
-                SDSettings.uiWebsiteDomain = "https://product-blog.example";
+                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://sim-portal-blog.example");
+                SDSettings.uiWebsiteDomain = "https://sim-portal-blog.example";
 
             }
             catch (Exception)
@@ -173,8 +173,8 @@ namespace CymeNix.SDUIForms
         {
             try
             {
-                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://www.product-site-org.example");
-                SDSettings.uiWebsiteDomain = "https://www.product-site-org.example";
+                SDSettings.uiProductWebsite = SDSettings.uiProductWebsite.Replace(SDSettings.uiWebsiteDomain, "https://www.sim-portal-org.example");
+                SDSettings.uiWebsiteDomain = "https://www.sim-portal-org.example";
 
             }
             catch (Exception)
