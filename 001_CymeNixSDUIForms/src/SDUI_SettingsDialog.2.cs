@@ -108,15 +108,16 @@ namespace CymeNix.SDUIForms
             this.suppressEvents = true;
 
             int startYear;
-            // Text that cannot be parsed leaves 0, which falls back to year 2000 or day 1 below. A
-            // "-/-" month goes through getNrOfMonth, so the DateTime depends on what that returns.
+            // Text that cannot be parsed leaves 0, which falls back to year 2000 or day 1 below, as
+            // does a day the month lacks. A "-/-" month goes through getNrOfMonth, so the DateTime
+            // depends on what that returns.
             int.TryParse(this.comboBoxStartYear.Text, out startYear);
             int m = SDTime.getNrOfMonth(this.comboBoxStartMonth.Text);
             int startDay;
             int.TryParse(this.comboBoxStartDay.Text, out startDay);
 
             if (startYear == 0) startYear = 2000;
-            if (startDay == 0) startDay = 1;
+            if (startDay == 0 || startDay > DateTime.DaysInMonth(startYear, m)) startDay = 1;
             SDEngine.sdModel.T_DayOne = new DateTime(startYear, m, startDay);
 
             // int.Parse throws on text that is not a number, unlike the TryParse used in the time
