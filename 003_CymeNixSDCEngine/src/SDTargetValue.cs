@@ -57,11 +57,9 @@ namespace CymeNix.SDCEngine
 
 		/// <summary>
 		/// Rewrites each occurrence of keyname that referencesKeyname counts: "i_Cost" becomes
-		/// new_keyname in "i_Cost * 2", but "i_CostX" stays.
+		/// new_keyname in "i_Cost * 2", but "i_CostX" stays. Callers test referencesKeyname first.
 		/// </summary>
 		public static string replaceKeyname(string formula, string keyname, string new_keyname) {
-			if (!referencesKeyname(formula, keyname))
-				return formula;
 			StringBuilder str = new StringBuilder();
 			int last = 0;
 			for (int pos = formula.IndexOf(keyname, StringComparison.Ordinal); pos >= 0; pos = formula.IndexOf(keyname, pos + 1, StringComparison.Ordinal)) {

@@ -540,8 +540,8 @@ namespace CymeNix.SDUIElements
             double val = detailValue.sdV.cvt;
 
             // Without textbox input the target comes from the range of the unedited curve, chosen
-            // by mode: alt_by aims above the start value, alt_b and down below it, and a start value of
-            // zero uses the largest magnitude of min and max.
+            // by mode: alt_by aims above the start value, alt_b and down below it, and a start
+            // value of zero uses the largest magnitude of min and max.
             if (from_textbox)
                 detV = SDValue.str2v(uiAnchorValueBox.Text);
             else if (detailValue.newMode == SDVMode.alt_by)
@@ -598,7 +598,8 @@ namespace CymeNix.SDUIElements
             // reset cvt & mode from orig
             detailValue.sdV.init(origValue.sdV);
 
-            // back to original mode ->  reset all; savedValue counts only for the value it was saved from
+            // back to original mode ->  reset all; savedValue counts only for the value it was
+            // saved from
             if (savedValue.sdV.keyname != origValue.sdV.keyname || savedValue.sdV.mode == origValue.sdV.mode)
             {
                 origValue.initModeBox();
