@@ -87,6 +87,21 @@ namespace CymeNix.Tests
         }
 
         [Fact]
+        public void EditModePlaceholders_AreLeftOutOfTheFile_TheRealValuesLoadBack()
+        {
+            SDModel m = buildModel();
+            SDEngine.assignSDModel(m);
+            var real = m.sdInputAndTargetValues.Select(valueFields).ToList();
+            var input = new SDInputValue { uiTitle = m.NewInputValueStr };
+            input.clear();
+            m.sdInputValues.Add(input);
+            m.sdTargetValues.Add(new SDTargetValue { uiTitle = m.NewTargetValueStr });
+            string path = Path.Combine(home, "edit mode.xml");
+            SDEngine.saveSDModelToFile(m, path);
+            Assert.Equal(real, SDEngine.loadSDModelFromFile(path).sdInputAndTargetValues.Select(valueFields));
+        }
+
+        [Fact]
         public void OasisFlavour_WritesPlainXmile_ThatLoadsBackWithTheSameValuesAndFormulas()
         {
             SDSettings.dna_XMILE_Format = false;

@@ -297,7 +297,7 @@ namespace CymeNix.SDCEngine
         {
             bool dna = SDSettings.dna_XMILE_Format;
             XElement variables = new XElement(XMILE + "variables");
-            foreach (SDValue sdv in m.sdInputAndTargetValues)
+            foreach (SDValue sdv in m.sdInputAndTargetValues.Where(v => !v.isNewSDValue))
             {
                 string[] periods = sdv.getValues().Select(v => double.IsNaN(v) ? "-/-" : v.ToString("R", CultureInfo.InvariantCulture)).ToArray();
                 string series = string.Join(", ", periods);
