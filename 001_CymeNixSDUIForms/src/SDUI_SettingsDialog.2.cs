@@ -42,11 +42,15 @@ namespace CymeNix.SDUIForms
                     this.comboBoxStartMonth.Items.Add("-/-");
                     this.comboBoxStartMonth.Text = "-/-";
 
+                    this.comboBoxStartDay.Items.Clear();
                     this.comboBoxStartDay.Items.Add("-/-");
                     this.comboBoxStartDay.Text = "-/-";
                     break;
 
+                // Days, Weeks and other units fill the year and month lists as Months does; their
+                // day list is rebuilt to fit the length of the start month.
                 case SDTimeUnit.months:
+                default:
                     this.comboBoxStartYear.Items.Clear();
                     this.comboBoxStartMonth.Items.Clear();
 
@@ -58,14 +62,13 @@ namespace CymeNix.SDUIForms
                         this.comboBoxStartMonth.Items.Add(SDTime.SDMonths[c]);
                     this.comboBoxStartMonth.Text = SDTime.SDMonths[SDEngine.sdModel.T_DayOne.Month];
 
-                    this.comboBoxStartDay.Items.Add("-/-");
-                    this.comboBoxStartDay.Text = "-/-";
-                    break;
-
-                // For Days, Weeks and other units the year and month lists are left as they are;
-                // only the day list is rebuilt to fit the length of the start month.
-                default:
                     this.comboBoxStartDay.Items.Clear();
+                    if (SDEngine.sdModel.T_unit == SDTimeUnit.months)
+                    {
+                        this.comboBoxStartDay.Items.Add("-/-");
+                        this.comboBoxStartDay.Text = "-/-";
+                        break;
+                    }
                     for (int c = 1; c <= DateTime.DaysInMonth(SDEngine.sdModel.T_DayOne.Year, SDEngine.sdModel.T_DayOne.Month); c++)
                         this.comboBoxStartDay.Items.Add(c.ToString());
                     this.comboBoxStartDay.Text = SDEngine.sdModel.T_DayOne.Day.ToString();
