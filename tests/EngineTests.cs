@@ -122,6 +122,20 @@ namespace CymeNix.Tests
         }
 
         [Fact]
+        public void Rename_ToAnotherValuesTitle_LeavesThatValueInTheFormulasBothFeed()
+        {
+            var m = evaluated(new SDModel_New());
+            var sales = m.sdInputValues.First(x => x.uiTitle == "Sales Revenue");
+            string old_keyname = sales.keyname;
+            sales.uiTitle = "Production Cost";
+            sales.applyNewTitleAndKeynameToMathFunctions(m.ensureUniqueTitle(sales), old_keyname);
+            var profit = target(m, "Net Profit");
+            Assert.Equal("i_ProductionCostX - i_ProductionCost", profit.MathFunction);
+            SDEngine.EvaluateAllTargets();
+            Assert.Equal(2.5, profit.cv(0), 9);
+        }
+
+        [Fact]
         public void StepTime_GoesFromTheGivenPeriodAndWrapsPastTheLast()
         {
             var m = new SDModel_New();

@@ -336,8 +336,8 @@ namespace CymeNix.SDCEngine
 				while (sdTargetValues.FindIndex(sdv => sdv.keyname == new_sdv.keyname && sdv.index != new_sdv.index) >= 0)
 					new_sdv.uiTitle += new_sdv.uiTitle.EndsWith("xxx")? " x" : new_sdv.uiTitle.EndsWith("x")? "x" : " x";
 			}
-            // write new keyname everywhere
-            if (new_sdv.keyname != orig_keyname)
+            // write new keyname everywhere, unless the old keyname is another value's (a clash)
+            if (new_sdv.keyname != orig_keyname && !sdInputAndTargetValues.Exists(sdv => sdv != new_sdv && sdv.keyname == orig_keyname))
             {
                 new_sdv.applyNewTitleAndKeynameToMathFunctions(new_sdv.uiTitle, orig_keyname);
                 isModified = true;
