@@ -80,6 +80,8 @@ namespace CymeNix.Tests
         public void TimeRuler_StepsStayWithinZeroAndTMax_AndRaiseOnlyOnChange()
         {
             var m = newModel();
+            m.T_unit = SDTimeUnit.quarters;
+            m.T_DayOne = new System.DateTime(2021, 1, 15);
             var ruler = new SDUI_TimePanel();
             ruler.init();
             int raised = 0;
@@ -89,6 +91,7 @@ namespace CymeNix.Tests
             Assert.Equal(0, SDTime.T);
             click(named(ruler, "uiStepForward"));
             Assert.Equal(1, SDTime.T);
+            Assert.Contains("04.2021", named(ruler, "uiDateLabel").Text);  // a quarter on from 01.2021
             m.T = m.T_Max;
             click(named(ruler, "uiStepForward"));
             Assert.Equal(m.T_Max, SDTime.T);

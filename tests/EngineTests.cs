@@ -61,6 +61,7 @@ namespace CymeNix.Tests
         [InlineData("i_Unknown + 1", "Unknown expr")]
         [InlineData("(i_SalesRevenue + 1", "Missing closing bracket")]
         [InlineData("T_Loop + 1", "infinite Loop")]
+        [InlineData("T_NetProfit[t-i_Unknown]", "Wrong usage of [t]")]
         public void FormulaErrors_EndInErrorMsg_AndLeaveOtherTargetsIntact(string formula, string message)
         {
             var m = new SDModel_New();
@@ -133,6 +134,15 @@ namespace CymeNix.Tests
             Assert.Equal("i_ProductionCostX - i_ProductionCost", profit.MathFunction);
             SDEngine.EvaluateAllTargets();
             Assert.Equal(2.5, profit.cv(0), 9);
+        }
+
+        [Fact]
+        public void WindowLog_KeepsAMessageLongerThanTheWindow()
+        {
+            SDLogger.ClearText();
+            string longMessage = new string('x', SDLogger.MaxTextWindowCapacity + 10);
+            SDLogger.WriteLine(longMessage);
+            Assert.EndsWith(longMessage + System.Environment.NewLine, SDLogger.DialogWindowText);
         }
 
         [Fact]

@@ -275,6 +275,9 @@ namespace CymeNix.SDCEngine
                         SDInputValue inputValue;
                         if ((inputValue = SDEngine.sdModel.findSDInputValue(remains)) != null)
                             t = T - (int)inputValue.cv(T);
+                        else
+                            throw new ArithmeticException("at " + TargetKeyname + ":  Wrong usage of [t] operator at: '" + remains
+                                + "'. Usage: T_Value[t-1], T_Value[t-2], T_Value[t-i_Value]");
                     }
                     if (c == squareBracket.ket) { c = getCChar(); }
                     else

@@ -109,7 +109,7 @@ namespace CymeNix.SDCEngine
         {
             double dX = Math.Abs(Math.Floor(x));
             double dY = Math.Abs(Math.Floor(y));
-            return Math.Sign(x) * (dX - Math.Floor(dX / dY) * dY);
+            return (double.IsNaN(x) ? x : Math.Sign(x)) * (dX - Math.Floor(dX / dY) * dY);
         }
 
         protected static double Ln(double x)
@@ -119,7 +119,7 @@ namespace CymeNix.SDCEngine
         }
         protected static double sign(double x)
         {
-            return Math.Sign(x);
+            return double.IsNaN(x) ? x : Math.Sign(x);
         }
 
         /* Predefined comparators */

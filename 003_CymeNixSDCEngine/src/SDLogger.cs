@@ -226,10 +226,9 @@ namespace CymeNix.SDCEngine
                 }
 
                 // Keeps the second half of the buffer, e.g. from character 16000 onward, then cuts
-                // at the next line break so no partial line survives. This Substring throws if the
-                // buffer is still shorter than half the capacity, which happens when one message
-                // alone exceeds the cap.
-                string LastPartOfDialogWinLog = DialogWindowText.Substring(MaxTextWindowCapacity / 2);
+                // at the next line break so no partial line survives. A buffer still shorter than
+                // half the capacity, when one message alone exceeds the cap, keeps nothing of itself.
+                string LastPartOfDialogWinLog = DialogWindowText.Substring(Math.Min(MaxTextWindowCapacity / 2, dialogWindowText.Length));
                 int sepIdx = LastPartOfDialogWinLog.IndexOf(Environment.NewLine);
                 if (sepIdx >= 0)
                     LastPartOfDialogWinLog = ".. [...] .." + LastPartOfDialogWinLog.Substring(sepIdx);

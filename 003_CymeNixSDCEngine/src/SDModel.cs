@@ -411,10 +411,13 @@ namespace CymeNix.SDCEngine
         public bool setCurrencyUnit(string new_unit) {
 			bool did_set = false;
 			if (new_unit != sdCurrencyUnit) {
-				foreach (SDInputValue a_sdiv in sdInputValues)
-					a_sdiv.unit = a_sdiv.unit.Replace(sdCurrencyUnit, new_unit);
-				foreach (SDTargetValue a_sdtv in sdTargetValues)
-					a_sdtv.unit = a_sdtv.unit.Replace(sdCurrencyUnit, new_unit);
+				// An empty old symbol has nothing to replace.
+				if (!String.IsNullOrEmpty(sdCurrencyUnit)) {
+					foreach (SDInputValue a_sdiv in sdInputValues)
+						a_sdiv.unit = a_sdiv.unit.Replace(sdCurrencyUnit, new_unit);
+					foreach (SDTargetValue a_sdtv in sdTargetValues)
+						a_sdtv.unit = a_sdtv.unit.Replace(sdCurrencyUnit, new_unit);
+				}
 				sdCurrencyUnit = new_unit;
                 isModified = true;
 				did_set = true;

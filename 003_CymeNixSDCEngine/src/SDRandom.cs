@@ -108,8 +108,8 @@ namespace CymeNix.SDCEngine
                 }
             }
             // Pos keeps rising, and Pos % 10 cycles through the ten slots, each time replacing the
-            // oldest recorded value.
-            SDRand.LastSeeds[SDRand.Pos++ % 10] = i;
+            // oldest recorded value. Pos is read unsigned, so the slot stays in range after it wraps.
+            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 
@@ -151,7 +151,7 @@ namespace CymeNix.SDCEngine
                     break;
                 }
             }
-            SDRand.LastSeeds[SDRand.Pos++ % 10] = i;
+            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 
@@ -166,7 +166,7 @@ namespace CymeNix.SDCEngine
             // This overload records the value but never tests it against the history, so it can
             // repeat recent results.
             int i = SDRand.Factory.Next(min, max);
-            SDRand.LastSeeds[SDRand.Pos++ % 10] = i;
+            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 

@@ -121,11 +121,11 @@ namespace CymeNix.SDCEngine
                     sdate1 = sdate1.AddDays(t * 7);
                     return sdate1.ToString("dd.MM.yyyy");
                 case SDTimeUnit.quarters:
-                // AddMonths clamps to the month's last day, so 31.01 plus one month lands in
-                // February. Only month and year are shown.
+                // A quarter is three months. AddMonths clamps to the month's last day, so 31.01
+                // plus one month lands in February. Only month and year are shown.
                 case SDTimeUnit.months:
                     DateTime sdate2 = T_DayOne;
-                    sdate2 = sdate2.AddMonths(t);
+                    sdate2 = sdate2.AddMonths(T_unit == SDTimeUnit.quarters ? t * 3 : t);
                     return sdate2.ToString("MM.yyyy");
                 case SDTimeUnit.years:
                     DateTime sdate3 = T_DayOne;
