@@ -216,6 +216,39 @@ namespace CymeNix.Tests
             Assert.Equal("Production Cost", m.sdInputValues[0].uiTitle);
         }
 
+        [Fact]
+        public void DetailValuesTable_RefreshAfterTheFirstIsRemoved_KeepsTheSecondInItsOwnRow()
+        {
+            var m = newModel();
+            var rows = find<SDUI_InputValue>(inputPanel());
+            var table = new SDUI_SDDetailValuesTable();
+            table.init();
+            table.activateUI(rows[0]);
+            table.activateUI(rows[1]);
+            table.removeUIValue(rows[0]);
+            table.activateUI(rows[1]);
+
+            var period0 = find<TextBox>(table).Take(2).ToList();   // first row, second row
+            Assert.NotEqual(m.sdInputValues[1].cvstr(0), period0[0].Text);
+            Assert.Equal(m.sdInputValues[1].cvstr(0), period0[1].Text);
+        }
+
+        [Fact]
+        public void FormulaEditor_UserCloseOnlyHides_ApplicationExitClosesIt()
+        {
+            newModel();
+            using (var editor = new SDUI_SDValueFormulaEditor())
+            {
+                var onClosing = typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance);
+                var userClose = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                onClosing.Invoke(editor, new object[] { userClose });
+                onClosing.Invoke(editor, new object[] { exit });
+                Assert.True(userClose.Cancel);
+                Assert.False(exit.Cancel);
+            }
+        }
+
         [Theory]
         [InlineData("0, North, 90, East", true)]
         [InlineData("0, North,", false)]

@@ -775,17 +775,21 @@ namespace CymeNix.SDUIElements
             // changing mode, in the original color with partial transparency.
             if (sdv == uiValue.sdV)
             {
-                Pen pen = new Pen((Color)sdv.uiColor, 2.4f);
-                pen.DashStyle = DashStyle.Dash;
+                using (Pen pen = new Pen((Color)sdv.uiColor, 2.4f))
+                {
+                    pen.DashStyle = DashStyle.Dash;
 
-                drawCurve(g, sdv, pen);
+                    drawCurve(g, sdv, pen);
+                }
             }
             else if (sdv == detailValue.sdV && uiValue.changingMode)
             {
-                Pen pen = new Pen(Color.FromArgb(176, (Color)uiValue.sdV.uiColor), 2.0f);
-                pen.DashStyle = DashStyle.Dash;
+                using (Pen pen = new Pen(Color.FromArgb(176, (Color)uiValue.sdV.uiColor), 2.0f))
+                {
+                    pen.DashStyle = DashStyle.Dash;
 
-                drawCurve(g, sdv, pen);
+                    drawCurve(g, sdv, pen);
+                }
             }
         }
 
@@ -805,8 +809,8 @@ namespace CymeNix.SDUIElements
             if (SDValue.isValue(a.X) && SDValue.isValue(a.Y))
             {
                 fillCircle(g, a.X, a.Y, 4f, Color.Silver);
-                Pen pen = new Pen((Color)uiValue.sdV.uiColor, 2.0f);
-                g.DrawEllipse(pen, a.X - 4, a.Y - 4, 8f, 8f);
+                using (Pen pen = new Pen((Color)uiValue.sdV.uiColor, 2.0f))
+                    g.DrawEllipse(pen, a.X - 4, a.Y - 4, 8f, 8f);
             }
         }
 

@@ -35,8 +35,8 @@ public partial class SDUI_FormulaTextBox : TextBox
       int i_index = temptext.IndexOf("i_");
       int T_index = temptext.IndexOf("T_");
       int S_index = temptext.IndexOf("S_");
-      // identify sd values
-      int sdelement_index = i_index >= 0 ? i_index : T_index >= 0 ? T_index : S_index;
+      // identify the first sd value
+      int sdelement_index = new[] { i_index, T_index, S_index }.Where(x => x >= 0).DefaultIfEmpty(-1).Min();
       if (sdelement_index < 0)
       {
         break;

@@ -303,8 +303,8 @@ namespace CymeNix.SDUIElements
 
                 stdDotColor = SDSettings.stdLightColor;
 
-                // The theme branches create new pens and brushes each time, and the earlier ones
-                // are not disposed here.
+                // The theme branches create new pens and brushes each time, and dispose the earlier ones.
+                stdPen.Dispose(); stdBrush.Dispose();
                 stdPen = new Pen(Color.Silver);
                 stdBrush = new SolidBrush(Color.FromArgb(224, Color.Silver));
             }
@@ -320,6 +320,7 @@ namespace CymeNix.SDUIElements
                 stdDotColor = Color.White;
 
                 // use new border color
+                stdPen.Dispose(); stdBrush.Dispose();
                 stdPen = new Pen(SDSettings.lightUIForeColor);
                 stdBrush = new SolidBrush(Color.FromArgb(224, SDSettings.lightUIForeColor));
 
@@ -386,9 +387,11 @@ namespace CymeNix.SDUIElements
         /// <param name="sdv">The value to display curve of.</param>
         protected virtual void drawCurve(Graphics g, SDValue sdv)
         {
-            Pen v_pen = new Pen(sdv.uiColor, 2.25f);
-            v_pen.DashStyle = (sdv.isInputValue) ? DashStyle.Dash : ((sdv.isTargetKind) ? DashStyle.Solid : DashStyle.DashDot);
-            drawCurve(g, sdv, v_pen);
+            using (Pen v_pen = new Pen(sdv.uiColor, 2.25f))
+            {
+                v_pen.DashStyle = (sdv.isInputValue) ? DashStyle.Dash : ((sdv.isTargetKind) ? DashStyle.Solid : DashStyle.DashDot);
+                drawCurve(g, sdv, v_pen);
+            }
         }
 
         /// <summary>Draws a generic curve for a value, with a custom pen.</summary>
@@ -633,11 +636,13 @@ namespace CymeNix.SDUIElements
         /// <param name="y_pos">Top position on panel to begin string.</param>
         protected virtual void drawText(Graphics g, string text, float x_pos, float y_pos)
         {
-            StringFormat format = new StringFormat(StringFormatFlags.LineLimit);
-            format.Trimming = StringTrimming.EllipsisCharacter;
-            format.Alignment = StringAlignment.Near;
-            format.LineAlignment = StringAlignment.Near;
-            g.DrawString(text, stdFont, stdBrush, x_pos, y_pos, format);
+            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+            {
+                format.Trimming = StringTrimming.EllipsisCharacter;
+                format.Alignment = StringAlignment.Near;
+                format.LineAlignment = StringAlignment.Near;
+                g.DrawString(text, stdFont, stdBrush, x_pos, y_pos, format);
+            }
         }
 
         /// <summary>Helper function to draw text to the left of a given position.</summary>
@@ -898,17 +903,18 @@ namespace CymeNix.SDUIElements
         /// <param name="color">Circle fill color.</param>
         protected virtual void fillCircle(Graphics g, float x, float y, float r, Color color)
         {
-            SolidBrush v_brush_bg = new SolidBrush(color);
+            using (SolidBrush v_brush_bg = new SolidBrush(color))
+            using (Pen v_pen_bg = new Pen(Color.FromArgb(224, 172, 172, 172)))
+            {
+                float ex = x - r / 2;
+                float why = y - r / 2;
 
-            float ex = x - r / 2;
-            float why = y - r / 2;
+                RectangleF mrect = new RectangleF(ex, why, r, r);
+                g.FillEllipse(v_brush_bg, mrect);
 
-            RectangleF mrect = new RectangleF(ex, why, r, r);
-            g.FillEllipse(v_brush_bg, mrect);
-
-            // Every dot gets a grey outline so it stays visible on both themes.
-            Pen v_pen_bg = new Pen(Color.FromArgb(224, 172, 172, 172));
-            g.DrawEllipse(v_pen_bg, mrect);
+                // Every dot gets a grey outline so it stays visible on both themes.
+                g.DrawEllipse(v_pen_bg, mrect);
+            }
         }
 
         /// <summary>Event that reacts to a click on the help icon of this panel.</summary>
@@ -1052,10 +1058,9 @@ namespace CymeNix.SDUIElements
         /// <summary>De-initializes this panel.</summary>
         protected override void Dispose(bool disposing)
         {
-            // The drawing objects are disposed only when the designer container exists.
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                components?.Dispose();
                 stdFont.Dispose();
                 stdBrush.Dispose();
                 stdPen.Dispose();

@@ -200,8 +200,9 @@ namespace CymeNix.SDUIElements
             groupBox.SuspendLayout();
             SuspendLayout();
 
-            // Set the first and second Value Objects and assigned color symbol.
-            if (SDValue.isNoValue(uiValue1.sdV.cvt))
+            // Set the first and second Value Objects and assigned color symbol. The value already
+            // in the second slot stays there when the first is empty.
+            if (SDValue.isNoValue(uiValue1.sdV.cvt) && uiv != uiValue2)
             {
                 uiValue1 = uiv;
                 uiColorSymbol1.init(uiv.sdV);
@@ -545,11 +546,9 @@ namespace CymeNix.SDUIElements
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
-                // The fonts are released only when a designer component container exists, because
-                // they share this condition.
+                components?.Dispose();
                 stdFont.Dispose();
                 boldFont.Dispose();
             }

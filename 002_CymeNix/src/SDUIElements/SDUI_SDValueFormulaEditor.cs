@@ -327,11 +327,13 @@ namespace CymeNix.SDUIElements
 
         #region *** OK, Close, Esc ***
         /// <summary>
-        /// Closing is cancelled and the form is only hidden, so the same instance can be shown
-        /// again. Listeners are still notified and read DialogResult as Cancel.
+        /// A user's closing is cancelled and the form is only hidden, so the same instance can be
+        /// shown again. Listeners are still notified and read DialogResult as Cancel. An
+        /// application exit or session end closes it.
         /// </summary>
         private void SDUI_SDValueFormulaEditor_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.DialogResult = DialogResult.Cancel; 
             this.Hide();

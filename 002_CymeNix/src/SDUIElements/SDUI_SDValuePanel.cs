@@ -104,7 +104,7 @@ namespace CymeNix.SDUIElements {
                     if (uiv.Width != uiv_width) uiv.layout_Components(uiv_width);
                 }
                 this.uiMinMaxMover.Width = this.needsScrollbar() ? this.uiMinMaxMover.Height + 1 : this.uiMinMaxMover.Height;
-                uiMinMaxMover.Image = SDSettings.darkUITheme ? Properties.Resources.p_move_left_dark_64x64 : Properties.Resources.p_move_left_bright_64x64;
+                uiMinMaxMover.Image = SDSettings.darkUITheme ? Properties.Resources.p_move_left_dark_64x64 : Properties.Resources.p_move_left_light_64x64;
                 this.uiMinMaxMover.BringToFront();
                 this.innerPanel.Visible = true;
             }

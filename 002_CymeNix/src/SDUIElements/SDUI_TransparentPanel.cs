@@ -20,13 +20,15 @@ public class SDUI_TransparentPanel : Panel
   {
     // BackColor's alpha decides how much shows through; the border uses the same color fully
     // opaque.
-    e.Graphics.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+    using (var brush = new SolidBrush(BackColor))
+      e.Graphics.FillRectangle(brush, ClientRectangle);
 
-    e.Graphics.DrawRectangle(
-        new Pen(Color.FromArgb(255, BackColor.R, BackColor.G, BackColor.B)),
-        new Rectangle(ClientRectangle.Left,
-                      ClientRectangle.Top,
-                      ClientRectangle.Width - 2,
-                      ClientRectangle.Height - 2));
+    using (var pen = new Pen(Color.FromArgb(255, BackColor.R, BackColor.G, BackColor.B)))
+      e.Graphics.DrawRectangle(
+          pen,
+          new Rectangle(ClientRectangle.Left,
+                        ClientRectangle.Top,
+                        ClientRectangle.Width - 2,
+                        ClientRectangle.Height - 2));
   }
 }
