@@ -26,8 +26,8 @@ namespace CymeNix.Tests
         }
 
         // A step that fails opens a modal message box, which would block the test: the box is
-        // closed and the test fails with its text.
-        static void noModalBox(Action step)
+        // closed and the test fails with its text, unless it is the expected one.
+        static void noModalBox(Action step, string expected = null)
         {
             string box = null;
             EventHandler close = (s, e) =>
@@ -41,8 +41,16 @@ namespace CymeNix.Tests
             Application.Idle += close;
             try { step(); }
             finally { Application.Idle -= close; }
-            Assert.Null(box);
+            if (expected == null) Assert.Null(box); else Assert.Contains(expected, box);
         }
+
+        // A user's click or key, raised through the control's own protected On... method.
+        static void raise(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        static Control named(Control parent, string name) { return parent.Controls.Find(name, true).Single(); }
 
         static PDMainForm loadedMainForm()
         {
@@ -122,6 +130,15 @@ namespace CymeNix.Tests
                 Thread.Sleep(1000);
                 Assert.Equal("", File.ReadAllText(log));
 
+                // in privacy, the German conditions open from the install folder as the English ones do
+                var conditions = Path.Combine(SDSettings.SDBaseInstallOfficeFolder, "AGB - Kunden und IT Service Konditionen - CymeNix.pdf");
+                Directory.CreateDirectory(SDSettings.SDBaseInstallOfficeFolder);
+                File.WriteAllText(conditions, "");
+                var item = (ToolStripMenuItem)typeof(PDMainForm).GetField("kundenUndITServiceKonditionenToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                noModalBox(item.PerformClick);
+                Assert.Equal("xdg-open " + conditions, File.ReadAllText(log).Trim());
+                File.WriteAllText(log, "");
+
                 Settings.Default.Option_PerfectPrivacy = false;
                 main.uiSettings.loadUISettings();
                 noModalBox(clickArticle);
@@ -133,6 +150,7 @@ namespace CymeNix.Tests
                 Settings.Default.Option_PerfectPrivacy = false;
                 main.uiSettings.loadUISettings();
                 File.Delete(log);
+                if (Directory.Exists(SDSettings.SDBaseInstallOfficeFolder)) Directory.Delete(SDSettings.SDBaseInstallOfficeFolder, true);
             }
         }
 
@@ -149,6 +167,80 @@ namespace CymeNix.Tests
 
             Assert.Equal(license.DefaultValue, Settings.Default.System_License);
             loadedMainForm();
+        }
+
+        [Fact]
+        public void AutoSave_TurnedOffAndOnAgainWhileItsWorkerWaits_StaysOn()
+        {
+            var main = loadedMainForm();
+            loadNewModel(main);
+            main.uiController.startAutoSaveFeatureThread();
+            main.uiController.stopAutoSaveFeatureThread();
+            main.uiController.startAutoSaveFeatureThread();
+            Assert.True(Settings.Default.Option_AutoSave);
+            main.uiController.stopAutoSaveFeatureThread();
+        }
+
+        [Fact]
+        public void ModelSelector_DescriptionConfirmedWithThePencil_MarksTheModelModified()
+        {
+            var main = loadedMainForm();
+            var m = loadNewModel(main);
+            m.isModified = false;
+            var pencil = named(main.uiModelSelector, "uiPencil");
+            raise(pencil, "OnClick", EventArgs.Empty);
+            named(main.uiModelSelector, "textboxModelDescription").Text = "Bakes bread.";
+            noModalBox(() => raise(pencil, "OnClick", EventArgs.Empty), "has been successful");
+            Assert.Equal("Bakes bread." + Environment.NewLine, m.uiModelDescription);
+            Assert.True(m.isModified);
+        }
+
+        [Fact]
+        public void SettingsModelList_ButtonsWithNoSelectionLeaveTheModels_AndAYearTheListLacksStillFillsTheDays()
+        {
+            var main = loadedMainForm();
+            // a model in a language that is not active is left out of the list, so nothing is selected
+            var m = new SDModel_New { uiLanguage = "xx", T_DayOne = new DateTime(1995, 3, 22) };
+            noModalBox(() => Assert.True(main.loadUIModel(m)));
+            noModalBox(main.uiSettings.loadUISettings);
+            Assert.Null(((ListBox)named(main.uiSettings, "listBoxSDModels")).SelectedItem);
+
+            var models = SDEngine.sdModels.ToList();
+            foreach (var button in new[] { "buttonModelTop", "buttonModelBottom", "buttonRenameSDModel", "buttonDeleteSDModel" })
+                noModalBox(() => raise(named(main.uiSettings, button), "OnClick", EventArgs.Empty));
+            Assert.Equal(models, SDEngine.sdModels);
+            Assert.Equal(Cursors.Default, main.uiSettings.Cursor);
+
+            // the year list starts at 2000, so 1995 shows no year; June is then taken in 2000
+            ((ComboBox)named(main.uiSettings, "comboBoxStartMonth")).SelectedIndex = 5;
+            Assert.Equal((2000, 6), (m.T_DayOne.Year, m.T_DayOne.Month));
+            Assert.Equal(30, ((ComboBox)named(main.uiSettings, "comboBoxStartDay")).Items.Count);
+        }
+
+        [Fact]
+        public void HomeFolder_EnterOnAnExistingFolder_SetsItUpWithTheInstallOfficeSubfolders()
+        {
+            var main = loadedMainForm();
+            var before = Settings.Default.Option_SDHomeFolder;
+            var home = Path.Combine(Path.GetTempPath(), "CymeNixHome" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            var template = Path.Combine(SDSettings.SDBaseInstallOfficeFolder, "Forms", "Form.pdf");
+            Directory.CreateDirectory(Path.GetDirectoryName(template));
+            File.WriteAllText(template, "");
+            try
+            {
+                var box = named(main.uiSettings, "textboxDnaHomeFolder");
+                box.Text = home;
+                noModalBox(() => raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
+                Assert.Equal(home, Settings.Default.Option_SDHomeFolder);
+                Assert.True(File.Exists(Path.Combine(SDSettings.SDHomeOfficeFolder, "Forms", "Form.pdf")));
+            }
+            finally
+            {
+                SDSettings.SDHomeFolder = Settings.Default.Option_SDHomeFolder = before;
+                Directory.Delete(SDSettings.SDBaseInstallOfficeFolder, true);
+                Directory.Delete(home, true);
+            }
         }
     }
 }

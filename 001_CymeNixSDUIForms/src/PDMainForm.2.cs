@@ -227,6 +227,7 @@ namespace CymeNix.SDUIForms
                     if (File.Exists(header_path))
                         header = Image.FromFile(header_path);
                     header = header ?? Properties.Resources.header_NewModel_1280x200;
+                    panelHeaderBG.BackgroundImage?.Dispose();
                     panelHeaderBG.BackgroundImage = header;
                 }
                 catch (Exception)

@@ -82,9 +82,8 @@ namespace CymeNix.SDUIForms
             // local.
             if (SDSettings.SDProVersion || SDSettings.isWindows10StoreApp || SDSettings.PerfectPrivacy)
             {
-                // This German PDF is taken from SDHomeOfficeFolder, not from
-                // SDBaseInstallOfficeFolder like the English one.
-                OpenDocumentFile(Path.Combine(SDSettings.SDHomeOfficeFolder, @"AGB - Kunden und IT Service Konditionen - CymeNix.pdf"));
+                // This German PDF is taken from SDBaseInstallOfficeFolder, like the English one.
+                OpenDocumentFile(Path.Combine(SDSettings.SDBaseInstallOfficeFolder, @"AGB - Kunden und IT Service Konditionen - CymeNix.pdf"));
                 return;
             }
 

@@ -378,8 +378,7 @@ namespace CymeNix.SDUIForms
         internal bool loadUIModel(SDModel new_sdmodel)
         {
             Cursor = Cursors.AppStarting;
-            // res starts as true and is never set to false, so callers always get true, even after
-            // the catch shows an error.
+            // res starts as true and is set to false when the catch shows an error.
             bool res = true;
             try
             {
@@ -459,6 +458,7 @@ namespace CymeNix.SDUIForms
             {
                 // Any failure in the steps above is caught here. Panels may be left partly
                 // initialized, because no rollback is done before the message is shown.
+                res = false;
                 SDUI_MessageBox.ShowError(
                     "Error loading Simulation Model:" + Environment.NewLine + Environment.NewLine +
                     ex.Message + Environment.NewLine +

@@ -96,20 +96,21 @@ namespace CymeNix.SDUIForms
         }
 
         /// <summary>
+        /// The option is set first, so a new worker sees it and a worker still running carries on.
         /// The flag makes repeated calls no-ops while a worker runs, so at most one autosave thread
         /// runs at a time; the worker clears it when it ends.
         /// </summary>
         internal void startAutoSaveFeatureThread()
         {
+            Settings.Default.Option_AutoSave = true;
+
             if (autoSaveFeatureThreadStarted)
                 return;
             // Not marked as background, so this thread keeps the process alive until
             // Option_AutoSave turns false.
             autoSaveFeatureThread = new Thread(new ThreadStart(this._autoSaveFeatureThread));
-            autoSaveFeatureThread.Start();
             autoSaveFeatureThreadStarted = true;
-
-            Settings.Default.Option_AutoSave = true;
+            autoSaveFeatureThread.Start();
         }
 
         /// <summary>

@@ -160,6 +160,8 @@ namespace CymeNix.SDUIForms
             {
                 //
                 sd_model.setUIModelDescription(textboxModelDescription.Text);
+                // update on modified SD-Model, plus save It to file path name later...
+                sd_model.isModified = true;
                 //
                 textboxModelDescription.SelectionStart = 0;
                 textboxModelDescription.SelectionLength = 0;
@@ -348,7 +350,7 @@ namespace CymeNix.SDUIForms
                 if (updated) { sd_model.isModified = true; }
                 //
                 textboxModelDescription.ReadOnly = true;
-                uiPencil.Image = Resources.pencil_icon_64x64;
+                uiPencil.Image = SDSettings.darkUITheme ? Resources.pencil_icon_64x64 : Resources.pencil_icon_light_64x64;
                 uiCancel.Image = Resources.cancel_icon_dark_64x64;
                 uiTextOK.Image = Resources.ok_icon_dark_64x64;
                 //
@@ -386,7 +388,7 @@ namespace CymeNix.SDUIForms
                 sd_model.isModified = true;
                 //
                 textboxModelDescription.ReadOnly = true;
-                uiPencil.Image = Resources.pencil_icon_64x64;
+                uiPencil.Image = SDSettings.darkUITheme ? Resources.pencil_icon_64x64 : Resources.pencil_icon_light_64x64;
                 uiCancel.Image = Resources.cancel_icon_dark_64x64;
                 uiTextOK.Image = Resources.ok_icon_dark_64x64;
             }

@@ -123,9 +123,10 @@ namespace CymeNix.SDUIForms
             if (startDay == 0 || startDay > DateTime.DaysInMonth(startYear, m)) startDay = 1;
             SDEngine.sdModel.T_DayOne = new DateTime(startYear, m, startDay);
 
-            // int.Parse throws on text that is not a number, unlike the TryParse used in the time
-            // steps handler.
-            SDEngine.sdModel.T_Max = int.Parse(this.comboBoxTimeSteps.Text);
+            // Text that is not a number gives 0, raised to 10 below, as in the time steps handler.
+            int timeMax;
+            int.TryParse(this.comboBoxTimeSteps.Text, out timeMax);
+            SDEngine.sdModel.T_Max = timeMax;
             // Step counts are kept within 10 to 1000, the same range the time steps handler uses.
             if (SDEngine.sdModel.T_Max  < 10)
                 SDEngine.sdModel.T_Max = 10;
@@ -164,8 +165,9 @@ namespace CymeNix.SDUIForms
             int.TryParse(this.comboBoxStartDay.Text, out startDay);
 
             this.comboBoxStartDay.Items.Clear();
-            // With an empty or unparsable year, startYear is 0 and DaysInMonth throws, because it
-            // needs a year from 1 to 9999.
+            // An empty or unparsable year counts as 2000, as in updateSDModelDateAndTime, because
+            // DaysInMonth needs a year from 1 to 9999.
+            if (startYear == 0) startYear = 2000;
             for (int c = 1; c <= DateTime.DaysInMonth(startYear, m); c++)
                 this.comboBoxStartDay.Items.Add(c.ToString());
 
@@ -469,6 +471,8 @@ namespace CymeNix.SDUIForms
                     this.textboxDnaHomeFolder.Text = Settings.Default.Option_SDHomeFolder;
                 }
             }
+            else
+                this.setupdnaHomeDirectory(sdHomeFolder);
         }
 
         private void buttonSelectDnaHomeFolder_Click(object sender, EventArgs e)
@@ -488,6 +492,7 @@ namespace CymeNix.SDUIForms
                 SDSettings.SDHomeFolder = Settings.Default.Option_SDHomeFolder;
                 this.textboxDnaHomeFolder.Text = Settings.Default.Option_SDHomeFolder;
             }
+            dlgFolderBrowser.Dispose();
         }
 
         /// <summary>
@@ -568,9 +573,8 @@ namespace CymeNix.SDUIForms
                         // user's office folder, so subfolders below the install folder keep their
                         // relative layout.
                         string target_file_path = file_path.Replace(SDSettings.SDBaseInstallOfficeFolder, Path.Combine(SDSettings.SDHomeOfficeFolder));
-                        // The archive path mirrors the same relative path under "_archive". Only
-                        // that top folder is created above, so a file in a subfolder has no
-                        // archive folder to go to and the copy throws into the catch below.
+                        // The archive path mirrors the same relative path under "_archive". A
+                        // subfolder is created in either place before a file is copied into it.
                         string target_archive_path = file_path.Replace(SDSettings.SDBaseInstallOfficeFolder, Path.Combine(SDSettings.SDHomeOfficeFolder, "_archive"));
 
                         // archive user's previous version of the office file, 1st!
@@ -585,9 +589,13 @@ namespace CymeNix.SDUIForms
                             // archive of the same name is replaced, so only one previous version
                             // is kept per file.
                             if (File.Exists(target_file_path))
+                            {
+                                Directory.CreateDirectory(Path.GetDirectoryName(target_archive_path));
                                 File.Copy(target_file_path, target_archive_path, true);
+                            }
 
                             // update 'MS/SD/Home Office' files from install _Office folder
+                            Directory.CreateDirectory(Path.GetDirectoryName(target_file_path));
                             if (File.Exists(file_path))
                                 File.Copy(file_path, target_file_path, true);
                         }

@@ -313,10 +313,10 @@ namespace CymeNix.SDUIForms
     {
       if (suppressEvents) return;
 
-      if (listBoxSDModels.Items.Count == 0) return;
+      if (listBoxSDModels.Items.Count == 0 || listBoxSDModels.SelectedIndex < 0) return;
 
       // The selected list item is taken, as up and down do, so a language filter that hides models
-      // does not shift it. With nothing selected the index is -1 and the indexer throws.
+      // does not shift it.
       SDModel sdModel = listBoxSDModels.Items[listBoxSDModels.SelectedIndex] as SDModel;
       List<SDModel> newSDModelList = new List<SDModel>();
       newSDModelList.Add(sdModel);
@@ -381,7 +381,7 @@ namespace CymeNix.SDUIForms
     {
       if (suppressEvents) return;
 
-      if (listBoxSDModels.Items.Count == 0) return;
+      if (listBoxSDModels.Items.Count == 0 || listBoxSDModels.SelectedIndex < 0) return;
 
       SDModel sdModel = listBoxSDModels.Items[listBoxSDModels.SelectedIndex] as SDModel;
       List<SDModel> newSDModelList = new List<SDModel>();
@@ -547,7 +547,7 @@ namespace CymeNix.SDUIForms
     {
       if (suppressEvents) return;
 
-      if (listBoxSDModels.Items.Count == 0) return;
+      if (listBoxSDModels.Items.Count == 0 || listBoxSDModels.SelectedItem == null) return;
 
       SDModel sel_sdmodel = listBoxSDModels.SelectedItem as SDModel;
 
@@ -563,11 +563,10 @@ namespace CymeNix.SDUIForms
     private void buttonDeleteSDModel_Click(object sender, EventArgs e)
     {
       if (suppressEvents) return;
+      if (listBoxSDModels.SelectedItem == null) return;
 
       this.Cursor = Cursors.WaitCursor;
       
-      // Nothing guards against an empty selection here. With no selected item, sel_sdmodel is null
-      // when the question is built.
       SDModel sel_sdmodel = listBoxSDModels.SelectedItem as SDModel;
       if (SDUI_MessageBox.ShowQuestion("Are you sure to delete SD Model:" + Environment.NewLine + Environment.NewLine +
                                           sel_sdmodel.uiTitle + Environment.NewLine + Environment.NewLine +

@@ -71,6 +71,7 @@ namespace CymeNix.SDUIForms
                 checkBoxFrench.Checked = true;
                 checkBoxSpanish.Checked = true;
                 checkBoxPortuguese.Checked = true;
+                checkBoxRussian.Checked = true;
                 // This string is the stored form of the language list, and it is copied into the
                 // app settings on the next line.
                 SDSettings.uiActiveLanguages = "en, de, fr, es, pt, ru";

@@ -206,10 +206,11 @@ namespace CymeNix.SDUIForms
 
         public void checkSingleInstance()
         {
-            // Looks for a top-level window titled exactly with the main window title. This
-            // dialog's own title carries the " | Settings" suffix, so it never matches itself.
+            // Looks for a top-level window titled exactly with the main window title, other than
+            // this program's own main window. This dialog's own title carries the " | Settings"
+            // suffix, so it never matches itself.
             int hWnd = SDUI_SettingsDialog.FindWindow(null, SDSettings.uiWindowTitle);
-            if (hWnd != 0)
+            if (hWnd != 0 && new IntPtr(hWnd) != pdMain.Handle)
             {
                 if (SetForegroundWindow(new IntPtr(hWnd)))
                 {
@@ -384,7 +385,7 @@ namespace CymeNix.SDUIForms
             PDMain.Default.Option_ShowBanner = checkBoxShowBanner.Checked;
 
 
-            SDSettings.darkUITheme = PDMain.Default.Option_DarkUserInterface;
+            SDSettings.darkUITheme = checkBoxDarkUITheme.Checked;
             PDMain.Default.Option_DarkUserInterface = checkBoxDarkUITheme.Checked;
 
             SDSettings.showHelpIcons = checkBoxShowHelpIcons.Checked;
