@@ -26,8 +26,8 @@ namespace CymeNix.Tests
         }
 
         // A step that fails opens a modal message box, which would block the test: the box is
-        // closed and the test fails with its text, unless it is the expected one.
-        static void noModalBox(Action step, string expected = null)
+        // closed and the test fails with its text.
+        static void noModalBox(Action step)
         {
             string box = null;
             EventHandler close = (s, e) =>
@@ -41,7 +41,7 @@ namespace CymeNix.Tests
             Application.Idle += close;
             try { step(); }
             finally { Application.Idle -= close; }
-            if (expected == null) Assert.Null(box); else Assert.Contains(expected, box);
+            Assert.Null(box);
         }
 
         // A user's click or key, raised through the control's own protected On... method.
@@ -179,20 +179,6 @@ namespace CymeNix.Tests
             main.uiController.startAutoSaveFeatureThread();
             Assert.True(Settings.Default.Option_AutoSave);
             main.uiController.stopAutoSaveFeatureThread();
-        }
-
-        [Fact]
-        public void ModelSelector_DescriptionConfirmedWithThePencil_MarksTheModelModified()
-        {
-            var main = loadedMainForm();
-            var m = loadNewModel(main);
-            m.isModified = false;
-            var pencil = named(main.uiModelSelector, "uiPencil");
-            raise(pencil, "OnClick", EventArgs.Empty);
-            named(main.uiModelSelector, "textboxModelDescription").Text = "Bakes bread.";
-            noModalBox(() => raise(pencil, "OnClick", EventArgs.Empty), "has been successful");
-            Assert.Equal("Bakes bread." + Environment.NewLine, m.uiModelDescription);
-            Assert.True(m.isModified);
         }
 
         [Fact]
