@@ -29,12 +29,12 @@ namespace CymeNix.Tests
             return found;
         }
 
-        static Control named(Control parent, string name) { return parent.Controls.Find(name, true).Single(); }
+        internal static Control named(Control parent, string name) { return parent.Controls.Find(name, true).Single(); }
 
         // A user's click, raised through the control's own protected On... method.
-        static void click(Control c) { invoke(c, "OnClick", EventArgs.Empty); }
+        internal static void click(Control c) { invoke(c, "OnClick", EventArgs.Empty); }
         static void mouseClick(Control c, int x, MouseButtons button = MouseButtons.Left) { invoke(c, "OnMouseClick", new MouseEventArgs(button, 1, x, 1, 0)); }
-        static void invoke(Control c, string method, EventArgs e)
+        internal static void invoke(Control c, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
         }

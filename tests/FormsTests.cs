@@ -44,14 +44,6 @@ namespace CymeNix.Tests
             Assert.Null(box);
         }
 
-        // A user's click or key, raised through the control's own protected On... method.
-        static void raise(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-        }
-
-        static Control named(Control parent, string name) { return parent.Controls.Find(name, true).Single(); }
-
         static PDMainForm loadedMainForm()
         {
             var main = new PDMainForm();
@@ -119,7 +111,7 @@ namespace CymeNix.Tests
             var main = loadedMainForm();
             loadNewModel(main);
             var article = main.uiModelSelector.Controls.Find("ui1st_dna_logo_article", true).Single();
-            Action clickArticle = () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(article, new object[] { EventArgs.Empty });
+            Action clickArticle = () => ControlsTests.click(article);
             // the article opens once more than two simulations ran today
             SDSettings.uiSystemSimulationsToday = 3;
             try
@@ -189,18 +181,18 @@ namespace CymeNix.Tests
             var m = new SDModel_New { uiLanguage = "xx", T_DayOne = new DateTime(1995, 3, 22) };
             noModalBox(() => Assert.True(main.loadUIModel(m)));
             noModalBox(main.uiSettings.loadUISettings);
-            Assert.Null(((ListBox)named(main.uiSettings, "listBoxSDModels")).SelectedItem);
+            Assert.Null(((ListBox)ControlsTests.named(main.uiSettings, "listBoxSDModels")).SelectedItem);
 
             var models = SDEngine.sdModels.ToList();
             foreach (var button in new[] { "buttonModelTop", "buttonModelBottom", "buttonRenameSDModel", "buttonDeleteSDModel" })
-                noModalBox(() => raise(named(main.uiSettings, button), "OnClick", EventArgs.Empty));
+                noModalBox(() => ControlsTests.click(ControlsTests.named(main.uiSettings, button)));
             Assert.Equal(models, SDEngine.sdModels);
             Assert.Equal(Cursors.Default, main.uiSettings.Cursor);
 
             // the year list starts at 2000, so 1995 shows no year; June is then taken in 2000
-            ((ComboBox)named(main.uiSettings, "comboBoxStartMonth")).SelectedIndex = 5;
+            ((ComboBox)ControlsTests.named(main.uiSettings, "comboBoxStartMonth")).SelectedIndex = 5;
             Assert.Equal((2000, 6), (m.T_DayOne.Year, m.T_DayOne.Month));
-            Assert.Equal(30, ((ComboBox)named(main.uiSettings, "comboBoxStartDay")).Items.Count);
+            Assert.Equal(30, ((ComboBox)ControlsTests.named(main.uiSettings, "comboBoxStartDay")).Items.Count);
         }
 
         [Fact]
@@ -215,9 +207,9 @@ namespace CymeNix.Tests
             File.WriteAllText(template, "");
             try
             {
-                var box = named(main.uiSettings, "textboxDnaHomeFolder");
+                var box = ControlsTests.named(main.uiSettings, "textboxDnaHomeFolder");
                 box.Text = home;
-                noModalBox(() => raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
+                noModalBox(() => ControlsTests.invoke(box, "OnKeyPress", new KeyPressEventArgs('\r')));
                 Assert.Equal(home, Settings.Default.Option_SDHomeFolder);
                 Assert.True(File.Exists(Path.Combine(SDSettings.SDHomeOfficeFolder, "Forms", "Form.pdf")));
             }

@@ -293,6 +293,8 @@ namespace CymeNix.SDUIElements
             innerPanel.BackColor = SDSettings.stdBackColor;
             innerPanel.ForeColor = SDSettings.stdForeColor;
 
+            stdPen.Dispose();
+            stdBrush.Dispose();
             if (SDSettings.darkUITheme)
             {
                 uiHelpIcon.Image = global::CymeNix.SDUIElements.Properties.Resources.help_64x64;
@@ -303,8 +305,8 @@ namespace CymeNix.SDUIElements
 
                 stdDotColor = SDSettings.stdLightColor;
 
-                // The theme branches create new pens and brushes each time, and dispose the earlier ones.
-                stdPen.Dispose(); stdBrush.Dispose();
+                // The theme branches create new pens and brushes each time; the earlier ones are
+                // disposed above.
                 stdPen = new Pen(Color.Silver);
                 stdBrush = new SolidBrush(Color.FromArgb(224, Color.Silver));
             }
@@ -320,7 +322,6 @@ namespace CymeNix.SDUIElements
                 stdDotColor = Color.White;
 
                 // use new border color
-                stdPen.Dispose(); stdBrush.Dispose();
                 stdPen = new Pen(SDSettings.lightUIForeColor);
                 stdBrush = new SolidBrush(Color.FromArgb(224, SDSettings.lightUIForeColor));
 
