@@ -133,7 +133,7 @@ namespace CymeNix.SDCEngine
                     // RecursionDepth is shared and static across all formulas. At 248 to 250 a
                     // target with no value yet at t_bw stops the evaluation, and above 250 any
                     // target does.
-                    if ((SDFormula.RecursionDepth > 250) || (SDFormula.RecursionDepth >= 248 && !SDValue.isValue(v_find.cv(t_bw))))
+                    if ((SDFormula.RecursionDepth > SDFormula.RecursionLimit) || (SDFormula.RecursionDepth >= 248 && !SDValue.isValue(v_find.cv(t_bw))))
                         throw new ArithmeticException("at " + TargetKeyname + ":  couldn't solve Equation System (too many iterations) via:  " + TargetKeyname + " -> " + v_find.keyname);
                     SDFormula.RecursionDepth++;
                     Y = (V)Convert.ChangeType(v_find.SDEvaluateTargetAt(t_bw), typeof(V));
