@@ -143,18 +143,17 @@ namespace CymeNix.SDCEngine
                     // A function name must be followed directly by '(', apart from whitespace.
                     if (c != fctBracket.brac)
                         throw new ArithmeticException("at " + TargetKeyname + ":  Missing function bracket: '(' at: " + fct_find.fctName + "(...)");
-                    List<V> X = new List<V>();
+                    List<V> args = new List<V>();
                     // A negative ParamCount means any number of arguments, read until ')'. At
                     // least one argument is always required: "f()" fails with "Formula
                     // incomplete", because ')' cannot start a terminal.
                     int p = fct_find.fct.ParamCount;
-                    while (p < 0 || X.Count < p)
+                    while (p < 0 || args.Count < p)
                     {
                         c = getCChar();
-                        V x = evaluateExpression(ref c);
-                        X.Add(x);
+                        args.Add(evaluateExpression(ref c));
                         if (p < 0 && c == fctBracket.ket) { break; }
-                        if (p < 0 || X.Count < p)
+                        if (p < 0 || args.Count < p)
                         {
                             if (c != fctParamSeparator)
                                 throw new ArithmeticException("at " + TargetKeyname + ":  Missing comma in function: " + fct_find.fctName + "(...)");
@@ -167,7 +166,7 @@ namespace CymeNix.SDCEngine
                     if (c != fctBracket.ket)
                         throw new ArithmeticException("at " + TargetKeyname + ":  Missing function bracket: ')' at: " + fct_find.fctName + "(...)");
                     c = getCChar();
-                    Y = executeFunction(fct_find, X.ToArray<V>());
+                    Y = executeFunction(fct_find, args.ToArray<V>());
                 }
                 else if (next_token == "if")
                 {
