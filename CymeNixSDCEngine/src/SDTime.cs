@@ -113,24 +113,16 @@ namespace CymeNix.SDCEngine
             switch (T_unit)
             {
                 case SDTimeUnit.days:
-                    DateTime sdate = T_DayOne;
-                    sdate = sdate.AddDays(t);
-                    return sdate.ToString("dd.MM.yyyy");
+                    return T_DayOne.AddDays(t).ToString("dd.MM.yyyy");
                 case SDTimeUnit.weeks:
-                    DateTime sdate1 = T_DayOne;
-                    sdate1 = sdate1.AddDays(t * 7);
-                    return sdate1.ToString("dd.MM.yyyy");
+                    return T_DayOne.AddDays(t * 7).ToString("dd.MM.yyyy");
                 case SDTimeUnit.quarters:
                 // A quarter is three months. AddMonths clamps to the month's last day, so 31.01
                 // plus one month lands in February. Only month and year are shown.
                 case SDTimeUnit.months:
-                    DateTime sdate2 = T_DayOne;
-                    sdate2 = sdate2.AddMonths(T_unit == SDTimeUnit.quarters ? t * 3 : t);
-                    return sdate2.ToString("MM.yyyy");
+                    return T_DayOne.AddMonths(T_unit == SDTimeUnit.quarters ? t * 3 : t).ToString("MM.yyyy");
                 case SDTimeUnit.years:
-                    DateTime sdate3 = T_DayOne;
-                    sdate3 = sdate3.AddYears(t);
-                    return sdate3.ToString("yyyy");
+                    return T_DayOne.AddYears(t).ToString("yyyy");
                 default: return t.ToString();
             }
         }
