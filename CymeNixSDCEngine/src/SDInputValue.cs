@@ -15,13 +15,13 @@ namespace CymeNix.SDCEngine
 		public SDInputValue() : base() { uiTitle = "SD Input Value"; mode = SDVMode.stable; choiceDescriptor = ""; }
 		public SDInputValue(bool i_activated, string i_title, double i_value, int i_timesteps, string i_unit, string i_precision, SDVMode i_mode, string i_comment)
             : base(i_activated, i_title, i_value, i_timesteps, i_unit, i_precision, i_mode, i_comment) {
-			double RANDOMRANGE = 100.0;
+			double rampPercent = 100.0;
 			// Up (growing) ramps linearly to twice the start value at T_Max, down (degrowing) to half
 			// of it, as their mode functions do. Value 100 with T_Max 48 gives 100, 150 at period 24
 			// and 200 at 48 going up. values must hold T_Max+1 entries.
 			if (i_mode != SDVMode.stable && (i_mode == SDVMode.up || i_mode == SDVMode.down))
 				for (var f=0;f<=SDTime.T_Max;f++)
-					values[f] = i_value * (100+(i_mode == SDVMode.down ? -RANDOMRANGE/2 : RANDOMRANGE)*f/SDTime.T_Max)/100;
+					values[f] = i_value * (100+(i_mode == SDVMode.down ? -rampPercent/2 : rampPercent)*f/SDTime.T_Max)/100;
 			else
 				clear(i_value);
 		}
