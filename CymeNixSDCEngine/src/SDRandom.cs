@@ -85,11 +85,11 @@ namespace CymeNix.SDCEngine
         public static int Next()
         {
             int i = 0;
-            bool b = false;
+            bool isNew = false;
 
             // There are at most four tries. If all four hit a recent value, the last draw is
             // returned anyway, so repeats are reduced but never excluded.
-            for (int t = 0; t < 4 && !b; t++)
+            for (int t = 0; t < 4 && !isNew; t++)
             {
                 i = SDRand.Factory.Next();
                 if (!(
@@ -104,7 +104,7 @@ namespace CymeNix.SDCEngine
                        SDRand.LastSeeds[8] == i ||
                        SDRand.LastSeeds[9] == i))
                 {
-                    b = true;
+                    isNew = true;
                 }
             }
             // Pos keeps rising, and Pos % 10 cycles through the ten slots, each time replacing the
@@ -121,7 +121,7 @@ namespace CymeNix.SDCEngine
         public static int Next(int max)
         {
             int i = 0;
-            bool b = false;
+            bool isNew = false;
 
             // For ranges of 10 or fewer values, the history is neither checked nor updated. A
             // value in 0..320 taken modulo max is returned instead. For max 3, this gives 0 on 107
@@ -132,7 +132,7 @@ namespace CymeNix.SDCEngine
                 // divide 321.
                 return SDRand.Factory.Next(321) % (max > 0 ? max : 1);
             }
-            for (int t = 0; t < 4 && !b; t++)
+            for (int t = 0; t < 4 && !isNew; t++)
             {
                 i = SDRand.Factory.Next(max);
                 if (!(
@@ -147,7 +147,7 @@ namespace CymeNix.SDCEngine
                        SDRand.LastSeeds[8] == i ||
                        SDRand.LastSeeds[9] == i))
                 {
-                    b = true;
+                    isNew = true;
                     break;
                 }
             }
