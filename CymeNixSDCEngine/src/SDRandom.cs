@@ -18,9 +18,9 @@ namespace CymeNix.SDCEngine
         /// </summary>
         private static readonly SDRandom SDRand = new SDRandom();
 
-        private Random Factory;
+        private Random Generator;
         private int Pos;
-        private int[] LastSeeds;
+        private int[] RecentValues;
 
         #endregion
 
@@ -31,12 +31,12 @@ namespace CymeNix.SDCEngine
         /// </summary>
         protected SDRandom()
         {
-            Factory = new Random();
+            Generator = new Random();
             Pos = 0;
-            LastSeeds = new int[10];
+            RecentValues = new int[10];
             // Slots start at 0, so a 0 drawn before ten values have been recorded also counts as a
             // recent repeat.
-            for (int c = 0; c < 10; c++) LastSeeds[c] = 0;
+            for (int c = 0; c < 10; c++) RecentValues[c] = 0;
         }
 
         #endregion
@@ -91,25 +91,25 @@ namespace CymeNix.SDCEngine
             // returned anyway, so repeats are reduced but never excluded.
             for (int t = 0; t < 4 && !isNew; t++)
             {
-                i = SDRand.Factory.Next();
+                i = SDRand.Generator.Next();
                 if (!(
-                       SDRand.LastSeeds[0] == i ||
-                       SDRand.LastSeeds[1] == i ||
-                       SDRand.LastSeeds[2] == i ||
-                       SDRand.LastSeeds[3] == i ||
-                       SDRand.LastSeeds[4] == i ||
-                       SDRand.LastSeeds[5] == i ||
-                       SDRand.LastSeeds[6] == i ||
-                       SDRand.LastSeeds[7] == i ||
-                       SDRand.LastSeeds[8] == i ||
-                       SDRand.LastSeeds[9] == i))
+                       SDRand.RecentValues[0] == i ||
+                       SDRand.RecentValues[1] == i ||
+                       SDRand.RecentValues[2] == i ||
+                       SDRand.RecentValues[3] == i ||
+                       SDRand.RecentValues[4] == i ||
+                       SDRand.RecentValues[5] == i ||
+                       SDRand.RecentValues[6] == i ||
+                       SDRand.RecentValues[7] == i ||
+                       SDRand.RecentValues[8] == i ||
+                       SDRand.RecentValues[9] == i))
                 {
                     isNew = true;
                 }
             }
             // Pos keeps rising, and Pos % 10 cycles through the ten slots, each time replacing the
             // oldest recorded value. Pos is read unsigned, so the slot stays in range after it wraps.
-            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
+            SDRand.RecentValues[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 
@@ -130,28 +130,28 @@ namespace CymeNix.SDCEngine
             {
                 // Because of the modulo, small ranges are not perfectly uniform when max does not
                 // divide 321.
-                return SDRand.Factory.Next(321) % (max > 0 ? max : 1);
+                return SDRand.Generator.Next(321) % (max > 0 ? max : 1);
             }
             for (int t = 0; t < 4 && !isNew; t++)
             {
-                i = SDRand.Factory.Next(max);
+                i = SDRand.Generator.Next(max);
                 if (!(
-                       SDRand.LastSeeds[0] == i ||
-                       SDRand.LastSeeds[1] == i ||
-                       SDRand.LastSeeds[2] == i ||
-                       SDRand.LastSeeds[3] == i ||
-                       SDRand.LastSeeds[4] == i ||
-                       SDRand.LastSeeds[5] == i ||
-                       SDRand.LastSeeds[6] == i ||
-                       SDRand.LastSeeds[7] == i ||
-                       SDRand.LastSeeds[8] == i ||
-                       SDRand.LastSeeds[9] == i))
+                       SDRand.RecentValues[0] == i ||
+                       SDRand.RecentValues[1] == i ||
+                       SDRand.RecentValues[2] == i ||
+                       SDRand.RecentValues[3] == i ||
+                       SDRand.RecentValues[4] == i ||
+                       SDRand.RecentValues[5] == i ||
+                       SDRand.RecentValues[6] == i ||
+                       SDRand.RecentValues[7] == i ||
+                       SDRand.RecentValues[8] == i ||
+                       SDRand.RecentValues[9] == i))
                 {
                     isNew = true;
                     break;
                 }
             }
-            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
+            SDRand.RecentValues[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 
@@ -165,8 +165,8 @@ namespace CymeNix.SDCEngine
         {
             // This overload records the value but never tests it against the history, so it can
             // repeat recent results.
-            int i = SDRand.Factory.Next(min, max);
-            SDRand.LastSeeds[(uint)SDRand.Pos++ % 10] = i;
+            int i = SDRand.Generator.Next(min, max);
+            SDRand.RecentValues[(uint)SDRand.Pos++ % 10] = i;
             return i;
         }
 
