@@ -328,7 +328,7 @@ namespace CymeNix.SDUIElements {
 		/// Left click asks listeners for keyname selection, and right click shows the symbol's
 		/// tooltip.
 		/// </summary>
-		private void uiColorPanel_MouseClick(object sender, MouseEventArgs e) {
+		private void uiColorSymbol_MouseClick(object sender, MouseEventArgs e) {
 			Cursor = Cursors.Hand;
 			Invalidate();
 			if(e.Button == MouseButtons.Left) {
@@ -861,7 +861,7 @@ namespace CymeNix.SDUIElements {
 			uiColorSymbol.sdV = null;
 			uiColorSymbol.Size = new Size(18, 18);
 			uiColorSymbol.TabIndex = 1;
-			uiColorSymbol.MouseClick += uiColorPanel_MouseClick;
+			uiColorSymbol.MouseClick += uiColorSymbol_MouseClick;
 			// 
 			// SDUI_Value
 			// 
