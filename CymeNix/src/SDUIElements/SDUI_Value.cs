@@ -504,8 +504,7 @@ namespace CymeNix.SDUIElements {
 		/// </summary>
 		public void assignUIEditorTitleUnitValue() {
 			string my_keyname = sdV.keyname;
-			string my_uititle = uiTitleBox.Text.Trim();
-			sdV.uiTitle = my_uititle;
+			sdV.uiTitle = uiTitleBox.Text.Trim();
 			sdV.unit = uiUnitBox.Text;
 			// Must run after uiTitle is assigned, because uniqueness is checked against the new
 			// title.
