@@ -417,35 +417,35 @@ namespace CymeNix.SDUIElements {
         }
 
         protected void uiv_MoveDownPosition(object sender, EventArgs e) {
-            SDUI_Value movingup_uiv = sender as SDUI_Value;
+            SDUI_Value movingdown_uiv = sender as SDUI_Value;
             if (this.uiValues.Count < 2) return;
-            var idx = this.uiValues.IndexOf(movingup_uiv);
+            var idx = this.uiValues.IndexOf(movingdown_uiv);
             if (idx < this.uiValues.Count-1) {
                 var second_uiv = this.uiValues.ElementAt(idx + 1);
                 this.uiValues.RemoveAt(idx);
-                this.uiValues.Insert(idx+1, movingup_uiv);
-                if (movingup_uiv.sdV.isInputValue) {
-                    SDEngine.sdModel.switchSDInputValuePositions(movingup_uiv.sdV as SDInputValue, second_uiv.sdV as SDInputValue);
-                } else if (movingup_uiv.sdV.isTargetKind) {
-                    SDEngine.sdModel.switchSDTargetValuePositions(movingup_uiv.sdV as SDTargetValue, second_uiv.sdV as SDTargetValue);
+                this.uiValues.Insert(idx+1, movingdown_uiv);
+                if (movingdown_uiv.sdV.isInputValue) {
+                    SDEngine.sdModel.switchSDInputValuePositions(movingdown_uiv.sdV as SDInputValue, second_uiv.sdV as SDInputValue);
+                } else if (movingdown_uiv.sdV.isTargetKind) {
+                    SDEngine.sdModel.switchSDTargetValuePositions(movingdown_uiv.sdV as SDTargetValue, second_uiv.sdV as SDTargetValue);
                 }
-                var uiv_loc = movingup_uiv.Location;
-                movingup_uiv.Location = second_uiv.Location;
+                var uiv_loc = movingdown_uiv.Location;
+                movingdown_uiv.Location = second_uiv.Location;
                 second_uiv.Location = uiv_loc;
-                movingup_uiv.updateUI();
+                movingdown_uiv.updateUI();
                 second_uiv.updateUI();
             } else {
                 this.uiValues.RemoveAt(idx);
-                this.uiValues.Insert(0, movingup_uiv);
-                if (movingup_uiv.sdV.isInputValue) {
+                this.uiValues.Insert(0, movingdown_uiv);
+                if (movingdown_uiv.sdV.isInputValue) {
                     // Removing by idx from the model list hits the right item only while uiValues
                     // and the model list share one order. Every add, move and rearrange keeps that
                     // order.
                     SDEngine.sdModel.sdInputValues.RemoveAt(idx);
-                    SDEngine.sdModel.sdInputValues.Insert(0, movingup_uiv.sdV as SDInputValue);
-                } else if (movingup_uiv.sdV.isTargetKind) {
+                    SDEngine.sdModel.sdInputValues.Insert(0, movingdown_uiv.sdV as SDInputValue);
+                } else if (movingdown_uiv.sdV.isTargetKind) {
                     SDEngine.sdModel.sdTargetValues.RemoveAt(idx);
-                    SDEngine.sdModel.sdTargetValues.Insert(0, movingup_uiv.sdV as SDTargetValue);
+                    SDEngine.sdModel.sdTargetValues.Insert(0, movingdown_uiv.sdV as SDTargetValue);
                 }
                 this.rearrangeAllUIValues();
 
