@@ -129,8 +129,8 @@ namespace CymeNix.SDUIElements {
         /// </summary>
         public bool needsScrollbar() {
             var uiv_height = this.uiValues.Any() ? this.uiValues[0].Height : new SDUI_Value().Height;
-            var num = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
-            return num * uiv_height >= this.innerPanel.ClientSize.Height - 3;
+            var value_count = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
+            return value_count * uiv_height >= this.innerPanel.ClientSize.Height - 3;
         }
 
         public void updateUITheme() {
@@ -194,14 +194,13 @@ namespace CymeNix.SDUIElements {
         }
 
         public Point getUILocation(SDUI_Value uiv) {
-            var num = 0;
+            var visible_above = 0;
             // Y depends on how many visible values come before this one. The index is one-based,
             // so the loop covers the index-1 entries above it. Values taller than 25 pixels
             // overlap by 2; for example, three visible 27-pixel values above give 4 + 3 * 25 = 79.
-            for (var i = 0; i < uiv.sdV.index-1; i++) if (this.uiValues[i].Visible) num++;
+            for (var i = 0; i < uiv.sdV.index-1; i++) if (this.uiValues[i].Visible) visible_above++;
             var uiv_height = uiv.Height <= 25 ? uiv.Height : uiv.Height - 2;
-            var uiv_y = 4 + num * uiv_height;
-            return new Point(0, uiv_y);
+            return new Point(0, 4 + visible_above * uiv_height);
         }
 
         /// <summary>
@@ -316,8 +315,8 @@ namespace CymeNix.SDUIElements {
         /// </summary>
         public int getInnerUIWidth() {
             var uiv_height = (this.uiValues.Any() ? this.uiValues[0].Height : 23);
-            var num = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
-            return (num * uiv_height < this.innerPanel.ClientSize.Height - 3) ? this.innerPanel.Width - 2 : this.innerPanel.Width - 20;
+            var value_count = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
+            return (value_count * uiv_height < this.innerPanel.ClientSize.Height - 3) ? this.innerPanel.Width - 2 : this.innerPanel.Width - 20;
         }
 
         protected virtual void uiGlobalPencil_Click(object sender, EventArgs e) {
