@@ -611,8 +611,7 @@ namespace CymeNix.SDUIElements {
 
         public void maximizePanel() {
             if (suppressEvents) return;
-            var curr_width = this.origWidth;
-            this.Width = curr_width;
+            this.Width = this.origWidth;
             this.Minimized = false;
             this.setHelpIconTitle();
             this.uiMinMaxMover.Width = this.needsScrollbar() ? this.uiMinMaxMover.Height + 1 : this.uiMinMaxMover.Height;
