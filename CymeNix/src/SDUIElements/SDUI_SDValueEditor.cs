@@ -593,10 +593,6 @@ namespace CymeNix.SDUIElements
       // is clamped below. For example, caret 7 with trimmed length 5 gives selLen -2, and the
       // end-append branch is taken.
       var inputStr = tb.Text.Trim();
-      if (inputStr.Length > 0)
-      {
-        var lastChar = inputStr.Last();
-      }
 
       int selPtr = tb.SelectionStart;
       int selLen = tb.SelectionLength;
@@ -704,7 +700,7 @@ namespace CymeNix.SDUIElements
       {
         int keyword_start = 0; int keyword_length = 0;
 
-        var word = getFormulaKeywordAt(new_formula, caret_pos, out keyword_start, out keyword_length);
+        getFormulaKeywordAt(new_formula, caret_pos, out keyword_start, out keyword_length);
 
         if (!inCommentEditorMode)
         {
@@ -963,8 +959,6 @@ namespace CymeNix.SDUIElements
       {
         if (uiV.sdV.isTargetKind)
         {
-          string valueType = uiTargetFormulaEditor.comboBoxNumTypes.Text;
-
           uiV.sdV.precision = uiTargetFormulaEditor.comboBoxPrecision.Text;
           // The bounds are parsed from the popup with str2v.
           uiV.sdV.minBound  = SDValue.str2v(uiTargetFormulaEditor.textBoxMinValue.Text);
@@ -985,8 +979,6 @@ namespace CymeNix.SDUIElements
         }
         else if (uiV.sdV.isInputValue)
         {
-          string valueType        = uiTargetFormulaEditor.comboBoxNumTypes.Text;
-
           uiV.sdV.precision       = uiTargetFormulaEditor.comboBoxPrecision.Text;
           uiV.sdV.minBound        = SDValue.str2v(uiTargetFormulaEditor.textBoxMinValue.Text);
           uiV.sdV.maxBound        = SDValue.str2v(uiTargetFormulaEditor.textBoxMaxValue.Text);
