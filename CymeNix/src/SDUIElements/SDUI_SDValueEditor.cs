@@ -430,19 +430,19 @@ namespace CymeNix.SDUIElements
         int count = SDEngine.sdModel.sdTargetValues.Count;
 
         // init new input value with old target value settings
-        SDInputValue ui = new SDInputValue();
-        ui.init(uiV.sdV);
+        SDInputValue iv = new SDInputValue();
+        iv.init(uiV.sdV);
 
         UIV_Remove_SDUIValue?.Invoke(uiV, null);
 
         if (SDEngine.sdModel.sdTargetValues.Count < count)
         {
-          SDEngine.sdModel.insertSDInputValue(ui);
+          SDEngine.sdModel.insertSDInputValue(iv);
 
-          ui.applyNewTitleAndKeynameToMathFunctions(ui.uiTitle, uiV.sdV.keyname);
-          ui.activated = true;
+          iv.applyNewTitleAndKeynameToMathFunctions(iv.uiTitle, uiV.sdV.keyname);
+          iv.activated = true;
 
-          UIV_Create_SDUIValue?.Invoke(ui, null);
+          UIV_Create_SDUIValue?.Invoke(iv, null);
         }
 
         else // if value is a dependent variable, it cannot be removed
