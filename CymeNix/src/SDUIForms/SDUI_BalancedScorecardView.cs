@@ -27,7 +27,7 @@ public class SDUI_BalancedScorecardView : System.Windows.Forms.Form
   /// </summary>
   public void init(SDModel new_model)
   {
-    int input_num = 0, target_num = 0;
+    int right_row = 0, middle_row = 0;
     for (var i = 0; i < new_model.sdInputValues.Count; i++)
     {
       var sdInputValue = new_model.sdInputValues[i];
@@ -51,15 +51,15 @@ public class SDUI_BalancedScorecardView : System.Windows.Forms.Form
       }
     }
 
-    input_num = 0;
-    target_num = 0;
+    right_row = 0;
+    middle_row = 0;
     for (var i = 0; i < new_model.sdTargetValues.Count; i++)
     {
       var sdTargetValue = new_model.sdTargetValues[i];
 
       BSCD_Value bscd_value = new BSCD_Value(sdTargetValue)
       {
-        Location = (sdTargetValue.hasIncomingTarget() ? new Point(772, 12 + (60 * input_num)) : new Point(392, 12 + (60 * target_num)))
+        Location = (sdTargetValue.hasIncomingTarget() ? new Point(772, 12 + (60 * right_row)) : new Point(392, 12 + (60 * middle_row)))
       };
       innerPanel.Controls.Add(bscd_value);
 
@@ -70,7 +70,7 @@ public class SDUI_BalancedScorecardView : System.Windows.Forms.Form
         // Source markers run leftward from 14 px before the column start, one marker width per
         // step.
         bscd_source.Left = col - 14 - (j * bscd_source.Width);
-        bscd_source.Top = 30 + (sdTargetValue.hasIncomingTarget() ? 60 * input_num : 60 * target_num);
+        bscd_source.Top = 30 + (sdTargetValue.hasIncomingTarget() ? 60 * right_row : 60 * middle_row);
         innerPanel.Controls.Add(bscd_source);
         bscd_source.BringToFront();
       }
@@ -79,18 +79,18 @@ public class SDUI_BalancedScorecardView : System.Windows.Forms.Form
         SDUI_ColorSymbol bscd_target = new SDUI_ColorSymbol(sdTargetValue.outgoingSDTargets[j]);
         int col = (sdTargetValue.hasIncomingTarget() ? 772 : 392);
         bscd_target.Left = col + bscd_value.Width - (bscd_target.Width / 2) + (j * bscd_target.Width);
-        bscd_target.Top = 30 + (sdTargetValue.hasIncomingTarget() ? 60 * input_num : 60 * target_num);
+        bscd_target.Top = 30 + (sdTargetValue.hasIncomingTarget() ? 60 * right_row : 60 * middle_row);
         innerPanel.Controls.Add(bscd_target);
         bscd_target.BringToFront();
       }
       // Only the counter of the column just used moves on.
       if (sdTargetValue.hasIncomingTarget())
       {
-        input_num++;
+        right_row++;
       }
       else
       {
-        target_num++;
+        middle_row++;
       }
     }
   }
