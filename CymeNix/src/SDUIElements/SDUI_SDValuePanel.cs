@@ -298,7 +298,7 @@ namespace CymeNix.SDUIElements {
             // The model list gets the catalog at position 0, while addNewUIValue appends it to
             // uiValues. rearrangeAllUIValues then reorders by index so the catalog shows at the
             // top.
-            SDValue new_sdv = isInputValuePanel ? new SDInputValue() as SDValue : new SDTargetValue() as SDValue;
+            SDValue new_sdv = isInputValuePanel ? new SDInputValue() : new SDTargetValue();
             new_sdv.uiTitle = SDEngine.sdModel.NewCatalogValueStr;
             new_sdv.mode = SDVMode.minus_catalog;
             if (isInputValuePanel) SDEngine.sdModel.sdInputValues.Insert(0, new_sdv as SDInputValue);
