@@ -26,11 +26,11 @@ namespace CymeNix.SDUIElements
 
         protected override void uiv_Activated(object sender, EventArgs e)
         {
-            SDUI_InputValue uiv1 = sender as SDUI_InputValue;
+            SDUI_InputValue activated_uiv = sender as SDUI_InputValue;
 
             foreach (SDUI_InputValue uiv in uiValues)
             {
-                if (uiv != uiv1)
+                if (uiv != activated_uiv)
                 {
                     uiv.initModeBox();
                 }
