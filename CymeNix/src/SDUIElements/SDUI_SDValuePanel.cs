@@ -129,8 +129,8 @@ namespace CymeNix.SDUIElements {
         /// </summary>
         public bool needsScrollbar() {
             var uiv_height = this.uiValues.Any() ? this.uiValues[0].Height : new SDUI_Value().Height;
-            var num = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
-            return num * uiv_height >= this.innerPanel.ClientSize.Height - 3;
+            var value_count = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
+            return value_count * uiv_height >= this.innerPanel.ClientSize.Height - 3;
         }
 
         public void updateUITheme() {
@@ -194,14 +194,13 @@ namespace CymeNix.SDUIElements {
         }
 
         public Point getUILocation(SDUI_Value uiv) {
-            var num = 0;
+            var visible_above = 0;
             // Y depends on how many visible values come before this one. The index is one-based,
             // so the loop covers the index-1 entries above it. Values taller than 25 pixels
             // overlap by 2; for example, three visible 27-pixel values above give 4 + 3 * 25 = 79.
-            for (var i = 0; i < uiv.sdV.index-1; i++) if (this.uiValues[i].Visible) num++;
+            for (var i = 0; i < uiv.sdV.index-1; i++) if (this.uiValues[i].Visible) visible_above++;
             var uiv_height = uiv.Height <= 25 ? uiv.Height : uiv.Height - 2;
-            var uiv_y = 4 + num * uiv_height;
-            return new Point(0, uiv_y);
+            return new Point(0, 4 + visible_above * uiv_height);
         }
 
         /// <summary>
@@ -299,7 +298,7 @@ namespace CymeNix.SDUIElements {
             // The model list gets the catalog at position 0, while addNewUIValue appends it to
             // uiValues. rearrangeAllUIValues then reorders by index so the catalog shows at the
             // top.
-            SDValue new_sdv = isInputValuePanel ? new SDInputValue() as SDValue : new SDTargetValue() as SDValue;
+            SDValue new_sdv = isInputValuePanel ? new SDInputValue() : new SDTargetValue();
             new_sdv.uiTitle = SDEngine.sdModel.NewCatalogValueStr;
             new_sdv.mode = SDVMode.minus_catalog;
             if (isInputValuePanel) SDEngine.sdModel.sdInputValues.Insert(0, new_sdv as SDInputValue);
@@ -316,8 +315,8 @@ namespace CymeNix.SDUIElements {
         /// </summary>
         public int getInnerUIWidth() {
             var uiv_height = (this.uiValues.Any() ? this.uiValues[0].Height : 23);
-            var num = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
-            return (num * uiv_height < this.innerPanel.ClientSize.Height - 3) ? this.innerPanel.Width - 2 : this.innerPanel.Width - 20;
+            var value_count = isInputValuePanel ? SDEngine.sdModel.sdInputValues.Count : SDEngine.sdModel.sdTargetValues.Count;
+            return (value_count * uiv_height < this.innerPanel.ClientSize.Height - 3) ? this.innerPanel.Width - 2 : this.innerPanel.Width - 20;
         }
 
         protected virtual void uiGlobalPencil_Click(object sender, EventArgs e) {
@@ -417,35 +416,35 @@ namespace CymeNix.SDUIElements {
         }
 
         protected void uiv_MoveDownPosition(object sender, EventArgs e) {
-            SDUI_Value movingup_uiv = sender as SDUI_Value;
+            SDUI_Value movingdown_uiv = sender as SDUI_Value;
             if (this.uiValues.Count < 2) return;
-            var idx = this.uiValues.IndexOf(movingup_uiv);
+            var idx = this.uiValues.IndexOf(movingdown_uiv);
             if (idx < this.uiValues.Count-1) {
                 var second_uiv = this.uiValues.ElementAt(idx + 1);
                 this.uiValues.RemoveAt(idx);
-                this.uiValues.Insert(idx+1, movingup_uiv);
-                if (movingup_uiv.sdV.isInputValue) {
-                    SDEngine.sdModel.switchSDInputValuePositions(movingup_uiv.sdV as SDInputValue, second_uiv.sdV as SDInputValue);
-                } else if (movingup_uiv.sdV.isTargetKind) {
-                    SDEngine.sdModel.switchSDTargetValuePositions(movingup_uiv.sdV as SDTargetValue, second_uiv.sdV as SDTargetValue);
+                this.uiValues.Insert(idx+1, movingdown_uiv);
+                if (movingdown_uiv.sdV.isInputValue) {
+                    SDEngine.sdModel.switchSDInputValuePositions(movingdown_uiv.sdV as SDInputValue, second_uiv.sdV as SDInputValue);
+                } else if (movingdown_uiv.sdV.isTargetKind) {
+                    SDEngine.sdModel.switchSDTargetValuePositions(movingdown_uiv.sdV as SDTargetValue, second_uiv.sdV as SDTargetValue);
                 }
-                var uiv_loc = movingup_uiv.Location;
-                movingup_uiv.Location = second_uiv.Location;
+                var uiv_loc = movingdown_uiv.Location;
+                movingdown_uiv.Location = second_uiv.Location;
                 second_uiv.Location = uiv_loc;
-                movingup_uiv.updateUI();
+                movingdown_uiv.updateUI();
                 second_uiv.updateUI();
             } else {
                 this.uiValues.RemoveAt(idx);
-                this.uiValues.Insert(0, movingup_uiv);
-                if (movingup_uiv.sdV.isInputValue) {
+                this.uiValues.Insert(0, movingdown_uiv);
+                if (movingdown_uiv.sdV.isInputValue) {
                     // Removing by idx from the model list hits the right item only while uiValues
                     // and the model list share one order. Every add, move and rearrange keeps that
                     // order.
                     SDEngine.sdModel.sdInputValues.RemoveAt(idx);
-                    SDEngine.sdModel.sdInputValues.Insert(0, movingup_uiv.sdV as SDInputValue);
-                } else if (movingup_uiv.sdV.isTargetKind) {
+                    SDEngine.sdModel.sdInputValues.Insert(0, movingdown_uiv.sdV as SDInputValue);
+                } else if (movingdown_uiv.sdV.isTargetKind) {
                     SDEngine.sdModel.sdTargetValues.RemoveAt(idx);
-                    SDEngine.sdModel.sdTargetValues.Insert(0, movingup_uiv.sdV as SDTargetValue);
+                    SDEngine.sdModel.sdTargetValues.Insert(0, movingdown_uiv.sdV as SDTargetValue);
                 }
                 this.rearrangeAllUIValues();
 
@@ -612,8 +611,7 @@ namespace CymeNix.SDUIElements {
 
         public void maximizePanel() {
             if (suppressEvents) return;
-            var curr_width = this.origWidth;
-            this.Width = curr_width;
+            this.Width = this.origWidth;
             this.Minimized = false;
             this.setHelpIconTitle();
             this.uiMinMaxMover.Width = this.needsScrollbar() ? this.uiMinMaxMover.Height + 1 : this.uiMinMaxMover.Height;

@@ -328,7 +328,7 @@ namespace CymeNix.SDUIElements {
 		/// Left click asks listeners for keyname selection, and right click shows the symbol's
 		/// tooltip.
 		/// </summary>
-		private void uiColorPanel_MouseClick(object sender, MouseEventArgs e) {
+		private void uiColorSymbol_MouseClick(object sender, MouseEventArgs e) {
 			Cursor = Cursors.Hand;
 			Invalidate();
 			if(e.Button == MouseButtons.Left) {
@@ -504,8 +504,7 @@ namespace CymeNix.SDUIElements {
 		/// </summary>
 		public void assignUIEditorTitleUnitValue() {
 			string my_keyname = sdV.keyname;
-			string my_uititle = uiTitleBox.Text.Trim();
-			sdV.uiTitle = my_uititle;
+			sdV.uiTitle = uiTitleBox.Text.Trim();
 			sdV.unit = uiUnitBox.Text;
 			// Must run after uiTitle is assigned, because uniqueness is checked against the new
 			// title.
@@ -861,7 +860,7 @@ namespace CymeNix.SDUIElements {
 			uiColorSymbol.sdV = null;
 			uiColorSymbol.Size = new Size(18, 18);
 			uiColorSymbol.TabIndex = 1;
-			uiColorSymbol.MouseClick += uiColorPanel_MouseClick;
+			uiColorSymbol.MouseClick += uiColorSymbol_MouseClick;
 			// 
 			// SDUI_Value
 			// 
