@@ -17,7 +17,7 @@ public partial class SDUI_DialogBox : System.Windows.Forms.Form
   /// <summary>
   /// Protected so derived forms can place controls in this group box and set its caption.
   /// </summary>
-  protected GroupBox groupBoxFormulaText;
+  protected GroupBox groupBox;
 
   public SDUI_DialogBox()
   {
@@ -49,19 +49,19 @@ partial class SDUI_DialogBox
   private void InitializeComponent()
   {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SDUI_DialogBox));
-      groupBoxFormulaText = new GroupBox();
+      groupBox = new GroupBox();
       SuspendLayout();
       // 
       // groupBox
       // 
-      groupBoxFormulaText.Dock = DockStyle.Fill;
-      groupBoxFormulaText.ForeColor = Color.Silver;
-      groupBoxFormulaText.Location = new Point(0, 0);
-      groupBoxFormulaText.Name = "groupBox";
-      groupBoxFormulaText.Size = new Size(412, 201);
-      groupBoxFormulaText.TabIndex = 1;
-      groupBoxFormulaText.TabStop = false;
-      groupBoxFormulaText.Text = "SD Dialog";
+      groupBox.Dock = DockStyle.Fill;
+      groupBox.ForeColor = Color.Silver;
+      groupBox.Location = new Point(0, 0);
+      groupBox.Name = "groupBox";
+      groupBox.Size = new Size(412, 201);
+      groupBox.TabIndex = 1;
+      groupBox.TabStop = false;
+      groupBox.Text = "SD Dialog";
       // 
       // SDUI_DialogBox
       // 
@@ -69,7 +69,7 @@ partial class SDUI_DialogBox
       AutoScaleMode = AutoScaleMode.Dpi;
       BackColor = Color.FromArgb(16, 12, 36);
       ClientSize = new Size(412, 201);
-      Controls.Add(groupBoxFormulaText);
+      Controls.Add(groupBox);
       Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
       ForeColor = Color.Gainsboro;
       Icon = (Icon)resources.GetObject("$this.Icon");

@@ -58,7 +58,7 @@ public partial class SDUI_MessageBox : SDUI_DialogBox
     StartPosition = Parent != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
 
     // fill out title, text and size as needed
-    groupBoxFormulaText.Text = msg_title;
+    groupBox.Text = msg_title;
     uiTextBox.Text = msg_text;
     // The line holding the last character, plus one, gives the number of lines shown.
     int size_needed = uiTextBox.GetLineFromCharIndex(msg_text.Length - 1) + 1;
@@ -215,17 +215,17 @@ partial class SDUI_MessageBox
       buttonYes = new Button();
       buttonNo = new Button();
       buttonCancel = new Button();
-      groupBoxFormulaText.SuspendLayout();
+      groupBox.SuspendLayout();
       SuspendLayout();
       // 
       // groupBox
       // 
-      groupBoxFormulaText.Controls.Add(buttonYes);
-      groupBoxFormulaText.Controls.Add(buttonNo);
-      groupBoxFormulaText.Controls.Add(buttonCancel);
-      groupBoxFormulaText.Controls.Add(uiTextBox);
-      groupBoxFormulaText.Size = new Size(412, 185);
-      groupBoxFormulaText.Text = "SD Message";
+      groupBox.Controls.Add(buttonYes);
+      groupBox.Controls.Add(buttonNo);
+      groupBox.Controls.Add(buttonCancel);
+      groupBox.Controls.Add(uiTextBox);
+      groupBox.Size = new Size(412, 185);
+      groupBox.Text = "SD Message";
       // 
       // uiTextBox
       // 
@@ -290,8 +290,8 @@ partial class SDUI_MessageBox
       Name = "SDUI_MessageBox";
       Text = "SD Message";
       Shown += SDUI_MessageBox_Shown;
-      groupBoxFormulaText.ResumeLayout(false);
-      groupBoxFormulaText.PerformLayout();
+      groupBox.ResumeLayout(false);
+      groupBox.PerformLayout();
       ResumeLayout(false);
   }
 

@@ -67,7 +67,7 @@ namespace CymeNix.SDUIElements
             suppressEvents = true;
 
             groupBoxSDValueOptions.Text = uiValue.sdV.isInputValue ? "Input Value Options" : "Target Value Options";
-            groupBoxFormulaText.Text = uiValue.sdV.isInputValue ? "SD Input Value" : "SD Formula Editor";
+            groupBox.Text = uiValue.sdV.isInputValue ? "SD Input Value" : "SD Formula Editor";
             if (inCommentEditorMode)
             {
                 // The comment and formula get a trailing newline; the input value text does not.
@@ -98,12 +98,12 @@ namespace CymeNix.SDUIElements
                 groupBoxInputChoice.Height = textBoxInputChoice.Height + uiButtonOK.Height + 30;
                 // The formula group takes whatever height is left. With designer sizes: choice
                 // group 20 + 23 + 30 = 73, so 309 - 60 - 73 - 4 = 172.
-                groupBoxFormulaText.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
+                groupBox.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
                 // Keeps the bottom group 3 px above the client bottom.
                 groupBoxInputChoice.Top = this.ClientSize.Height - groupBoxInputChoice.Height - 3;
                 // Both toggles sit 12 px above the bottom edge of the formula group and share one
                 // row.
-                radioButtonInputChoice.Top = groupBoxFormulaText.Height - radioButtonInputChoice.Height - 12;
+                radioButtonInputChoice.Top = groupBox.Height - radioButtonInputChoice.Height - 12;
                 radioButtonProVersion.Top = radioButtonInputChoice.Top;
                 labelNoteHowtoEnterValues.Text = "Text choice format: '0, North, 90, East, 180, South, 270, West'.";
             }
@@ -115,9 +115,9 @@ namespace CymeNix.SDUIElements
                 // Only the OK row remains: 23 + 18 = 41, so the formula group gets 309 - 60 - 41 -
                 // 4 = 204.
                 groupBoxInputChoice.Height = uiButtonOK.Height + 6 * 3;
-                groupBoxFormulaText.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
+                groupBox.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
                 groupBoxInputChoice.Top = this.ClientSize.Height - groupBoxInputChoice.Height - 3;
-                radioButtonInputChoice.Top = groupBoxFormulaText.Height - radioButtonInputChoice.Height - 12;
+                radioButtonInputChoice.Top = groupBox.Height - radioButtonInputChoice.Height - 12;
                 radioButtonProVersion.Top = radioButtonInputChoice.Top;
                 labelNoteHowtoEnterValues.Text = inCommentEditorMode ? "Comment Mode: just enter the item's comment, as to be shown in its ToolTip." : "For the standard Input Value, just enter its value by number, above.";
             }
@@ -127,9 +127,9 @@ namespace CymeNix.SDUIElements
                 textBoxInputChoice.Visible = false;
                 groupBoxInputChoice.Text = "Confirmation";
                 groupBoxInputChoice.Height = uiButtonOK.Height + 6 * 3;
-                groupBoxFormulaText.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
+                groupBox.Height = this.ClientSize.Height - groupBoxSDValueOptions.Height - groupBoxInputChoice.Height - 4;
                 groupBoxInputChoice.Top = this.ClientSize.Height - groupBoxInputChoice.Height - 3;
-                radioButtonInputChoice.Top = groupBoxFormulaText.Height - radioButtonInputChoice.Height - 6;
+                radioButtonInputChoice.Top = groupBox.Height - radioButtonInputChoice.Height - 6;
                 radioButtonProVersion.Top = radioButtonInputChoice.Top;
                 labelNoteHowtoEnterValues.Text = "Note: click on its [ i ] [T] [S]  icon to add an Input or Target Value's Formula Keyname.";
 
@@ -513,25 +513,25 @@ namespace CymeNix.SDUIElements
             this.groupBoxInputChoice = new System.Windows.Forms.GroupBox();
             this.radioButtonInputChoice = new System.Windows.Forms.RadioButton();
             this.radioButtonProVersion = new System.Windows.Forms.RadioButton();
-            this.groupBoxFormulaText.SuspendLayout();
+            this.groupBox.SuspendLayout();
             this.groupBoxSDValueOptions.SuspendLayout();
             this.groupBoxInputChoice.SuspendLayout();
             this.SuspendLayout();
             // 
-            // groupBoxFormulaText
+            // groupBox
             // 
-            this.groupBoxFormulaText.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.groupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBoxFormulaText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(16)))), ((int)(((byte)(12)))), ((int)(((byte)(40)))));
-            this.groupBoxFormulaText.Controls.Add(this.radioButtonProVersion);
-            this.groupBoxFormulaText.Controls.Add(this.radioButtonInputChoice);
-            this.groupBoxFormulaText.Controls.Add(this.uiTextBox);
-            this.groupBoxFormulaText.Dock = System.Windows.Forms.DockStyle.None;
-            this.groupBoxFormulaText.ForeColor = System.Drawing.Color.LightGray;
-            this.groupBoxFormulaText.Location = new System.Drawing.Point(2, 60);
-            this.groupBoxFormulaText.Size = new System.Drawing.Size(558, 174);
-            this.groupBoxFormulaText.Text = "SD Formula Editor Dialog";
+            this.groupBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(16)))), ((int)(((byte)(12)))), ((int)(((byte)(40)))));
+            this.groupBox.Controls.Add(this.radioButtonProVersion);
+            this.groupBox.Controls.Add(this.radioButtonInputChoice);
+            this.groupBox.Controls.Add(this.uiTextBox);
+            this.groupBox.Dock = System.Windows.Forms.DockStyle.None;
+            this.groupBox.ForeColor = System.Drawing.Color.LightGray;
+            this.groupBox.Location = new System.Drawing.Point(2, 60);
+            this.groupBox.Size = new System.Drawing.Size(558, 174);
+            this.groupBox.Text = "SD Formula Editor Dialog";
             // 
             // uiTextBox
             // 
@@ -755,11 +755,11 @@ namespace CymeNix.SDUIElements
             this.Text = "SD Formula Editor Window";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SDUI_SDValueFormulaEditor_FormClosing);
             this.Shown += new System.EventHandler(this.SDUI_TextEditorDialog_Shown);
-            this.Controls.SetChildIndex(this.groupBoxFormulaText, 0);
+            this.Controls.SetChildIndex(this.groupBox, 0);
             this.Controls.SetChildIndex(this.groupBoxSDValueOptions, 0);
             this.Controls.SetChildIndex(this.groupBoxInputChoice, 0);
-            this.groupBoxFormulaText.ResumeLayout(false);
-            this.groupBoxFormulaText.PerformLayout();
+            this.groupBox.ResumeLayout(false);
+            this.groupBox.PerformLayout();
             this.groupBoxSDValueOptions.ResumeLayout(false);
             this.groupBoxSDValueOptions.PerformLayout();
             this.groupBoxInputChoice.ResumeLayout(false);
