@@ -264,9 +264,6 @@ namespace CymeNix.SDUIElements
                     origWidth = this.Width;
             }
 
-            int w = (int)(this.Width);
-            int h = (int)(this.Height);
-
             setHelpIconTitle();
             uiMinMaxMover.Location = new Point((this.Width - uiMinMaxMover.Width)-4, 0);
         }
@@ -568,7 +565,7 @@ namespace CymeNix.SDUIElements
                         v_dst_pt = new PointF(gpix_x0, posy);
                         g.DrawLine(stdPen, v_src_pt, v_dst_pt);
 
-                        s = SDValue.v2gfxstr((double)yAxisMaxValue * y / yNumPoints);
+                        s = SDValue.v2gfxstr(yAxisMaxValue * y / yNumPoints);
                     
                         // Label 0 is skipped so it doesn't collide with the x-axis, and no labels
                         // are drawn when the half axis is under 25 pixels.
@@ -599,7 +596,7 @@ namespace CymeNix.SDUIElements
                         v_dst_pt = new PointF(gpix_x0, posy);
                         g.DrawLine(stdPen, v_src_pt, v_dst_pt);
       
-                        s = SDValue.v2gfxstr((double)yAxisMinValue * y / yNumPoints);
+                        s = SDValue.v2gfxstr(yAxisMinValue * y / yNumPoints);
 
                         if (y > 0 && gpix_yNegHeight >= 25)
                         {
@@ -968,7 +965,6 @@ namespace CymeNix.SDUIElements
         {
             if (Maximized)
             {
-                int oldWidth = this.origWidth;
                 int cWidth = uiMinMaxMover.Width;
 
                 Minimized = true;
@@ -991,7 +987,6 @@ namespace CymeNix.SDUIElements
         {
             if (Minimized)
             {
-                int cWidth = this.Width;
                 int oldWidth = this.origWidth;
 
                 Minimized = false;
