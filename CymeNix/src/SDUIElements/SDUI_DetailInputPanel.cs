@@ -775,7 +775,7 @@ namespace CymeNix.SDUIElements
             // changing mode, in the original color with partial transparency.
             if (sdv == uiValue.sdV)
             {
-                using (Pen pen = new Pen((Color)sdv.uiColor, 2.4f))
+                using (Pen pen = new Pen(sdv.uiColor, 2.4f))
                 {
                     pen.DashStyle = DashStyle.Dash;
 
@@ -784,7 +784,7 @@ namespace CymeNix.SDUIElements
             }
             else if (sdv == detailValue.sdV && uiValue.changingMode)
             {
-                using (Pen pen = new Pen(Color.FromArgb(176, (Color)uiValue.sdV.uiColor), 2.0f))
+                using (Pen pen = new Pen(Color.FromArgb(176, uiValue.sdV.uiColor), 2.0f))
                 {
                     pen.DashStyle = DashStyle.Dash;
 
@@ -809,7 +809,7 @@ namespace CymeNix.SDUIElements
             if (SDValue.isValue(a.X) && SDValue.isValue(a.Y))
             {
                 fillCircle(g, a.X, a.Y, 4f, Color.Silver);
-                using (Pen pen = new Pen((Color)uiValue.sdV.uiColor, 2.0f))
+                using (Pen pen = new Pen(uiValue.sdV.uiColor, 2.0f))
                     g.DrawEllipse(pen, a.X - 4, a.Y - 4, 8f, 8f);
             }
         }
