@@ -125,7 +125,7 @@ namespace CymeNix.SDUIElements
                 timeLBL.TextAlign = ContentAlignment.MiddleCenter;
 
                 TextBox uiValueText1 = new TextBox();
-                uiValueText1.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
+                uiValueText1.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 uiValueText1.BorderStyle = BorderStyle.Fixed3D;
                 uiValueText1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
                 uiValueText1.Location = new Point(leftMargin + tdist * t, textLocY1);
@@ -141,7 +141,7 @@ namespace CymeNix.SDUIElements
                 uiValueText1.Validating += new CancelEventHandler(uiText_Validating);
 
                 TextBox uiValueText2 = new TextBox();
-                uiValueText2.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
+                uiValueText2.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 uiValueText2.BorderStyle = BorderStyle.Fixed3D;
                 uiValueText2.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
                 // The second row follows the actual height of the first box rather than its
@@ -327,17 +327,13 @@ namespace CymeNix.SDUIElements
             // Values.
             foreach (TextBox ui in uiValue1Texts)
             {
-                Control ctrl = ui as Control;
-
-                ctrl.BackColor = uiValue1.sdV.isTargetKind ? SDSettings.stdGreyOutColor : SDSettings.stdTextBackColor;
-                ctrl.ForeColor =  uiValue1.sdV.isTargetKind ? SDSettings.stdTextForeColor : SDSettings.stdTextForeColor;
+                ui.BackColor = uiValue1.sdV.isTargetKind ? SDSettings.stdGreyOutColor : SDSettings.stdTextBackColor;
+                ui.ForeColor =  uiValue1.sdV.isTargetKind ? SDSettings.stdTextForeColor : SDSettings.stdTextForeColor;
             }
             foreach (TextBox ui in uiValue2Texts)
             {
-                Control ctrl = ui as Control;
-
-                ctrl.BackColor = uiValue2.sdV.isTargetKind ? SDSettings.stdGreyOutColor : SDSettings.stdTextBackColor;
-                ctrl.ForeColor = uiValue2.sdV.isTargetKind ? SDSettings.stdTextForeColor : SDSettings.stdTextForeColor;
+                ui.BackColor = uiValue2.sdV.isTargetKind ? SDSettings.stdGreyOutColor : SDSettings.stdTextBackColor;
+                ui.ForeColor = uiValue2.sdV.isTargetKind ? SDSettings.stdTextForeColor : SDSettings.stdTextForeColor;
             }
         }
 
@@ -507,7 +503,6 @@ namespace CymeNix.SDUIElements
                 // The SDUI_UnitForm form should thus update appropriately after a minimization. We need to cover two cases c1 and c2:
                 //  c1: OutputValueTable above on the SDUI_UnitForm screen (just check if new height adjustments are needed after the minimization of this object)
                 //  c2: OutputValueTable below on the SDUI_UnitForm screen (as in c1, and also update the height of the OutputValueTable to fill the screen with this one)
-                int startBottom = this.Bottom;
                 // When collapsed, only the group box header stays visible, plus a 2-pixel margin
                 // below the top of the inner panel.
                 int endBottom = innerPanel.Top + 2;
@@ -528,7 +523,6 @@ namespace CymeNix.SDUIElements
         {
             if (Minimized)
             {
-                int startHeight = this.Height;
                 int endHeight = maxHeight;
                 // The panel always returns to the height recorded in the constructor, not to any
                 // height set later by resizing.
