@@ -380,7 +380,7 @@ namespace CymeNix.SDUIElements
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="kpe"></param>
-        protected void uiText_KeyPress(object sender, KeyPressEventArgs? kpe)
+        protected void uiText_KeyPress(object sender, KeyPressEventArgs kpe)
         {
             // A null argument is also treated as a confirmation, so callers can force a commit
             // with a time step by passing null.
@@ -393,13 +393,13 @@ namespace CymeNix.SDUIElements
         /// </summary>
         /// <param name="uiValueText"></param>
         /// <param name="e"></param>
-        protected void uiText_Validating(object sender, CancelEventArgs? e)
+        protected void uiText_Validating(object sender, CancelEventArgs e)
         {
             // The sender is assumed to be one of the value TextBoxes, because only those have this
             // handler attached. The same handler runs for Validating (e set) and for a confirming
             // key press (e null), and only the key-press path moves the model time.
-            TextBox? uiText = sender as TextBox;
-            double val = SDValue.str2v(uiText!.Text);
+            TextBox uiText = sender as TextBox;
+            double val = SDValue.str2v(uiText.Text);
 
             // A TextBox in the row of a non-input value exits here without parsing consequences,
             // so target rows stay unchanged even if their ReadOnly flag were cleared.
