@@ -516,14 +516,14 @@ namespace CymeNix.SDUIElements
             int posx = gpix_x0;
             // Every time step gets a tick only when each step spans at least 4 pixels. Otherwise
             // only every t_interval-th step, or every second one beyond 275, gets a tick.
-            bool drawTical = gpix_xWidth / SDTime.T_Max >= 4;
+            bool drawTTicks = gpix_xWidth / SDTime.T_Max >= 4;
             bool drawTText = gpix_xWidth / ((double)SDTime.T_Max / t_points) >= 25;
 
             for (int t = 0; t <= T_events; t++)
             {
                 posx = gpix_x0 + gpix_xWidth * t / T_events;
 
-                if (drawTical || (SDTime.T_Max <= 275 ? t % (t_interval) == 0 : t % (2 * t_interval) == 0))
+                if (drawTTicks || (SDTime.T_Max <= 275 ? t % (t_interval) == 0 : t % (2 * t_interval) == 0))
                 {
                     v_src_pt = new PointF(posx, gpix_y0);
                     v_dst_pt = new PointF(posx, gpix_y0 + ((t % (2 * t_points) == 0) ? 5 : ((t % t_points == 0) ? 4 : 3)));
@@ -550,7 +550,7 @@ namespace CymeNix.SDUIElements
             int yNumPoints = 10;
             // There are ten ticks per half axis. Minor ticks need 8 pixels each and labels need
             // 16, while ticks 0, 5 and 10 are always drawn.
-            bool drawYical = gpix_yPosHeight / yNumPoints >= 8;
+            bool drawYTicks = gpix_yPosHeight / yNumPoints >= 8;
             bool drawYText = gpix_yPosHeight / yNumPoints >= 16;
 
             for (int y = 0; y <= yNumPoints; y++)
@@ -559,7 +559,7 @@ namespace CymeNix.SDUIElements
                 {
                     posy = gpix_y0 - (y * gpix_yPosHeight / yNumPoints);
 
-                    if (drawYical || y % 5 == 0)
+                    if (drawYTicks || y % 5 == 0)
                     {
                         v_src_pt = new PointF(gpix_x0 - ((y % 5 == 0) ? (y % 10 == 0 ? 5 : (4)) : (3)), posy);
                         v_dst_pt = new PointF(gpix_x0, posy);
@@ -581,7 +581,7 @@ namespace CymeNix.SDUIElements
 
             //y-axis negative complete
             posy = gpix_y0;
-            drawYical = gpix_yNegHeight / yNumPoints >= 8;
+            drawYTicks = gpix_yNegHeight / yNumPoints >= 8;
             drawYText = gpix_yNegHeight / yNumPoints >= 16;
 
             for (int y = 0; y <= yNumPoints; y++)
@@ -590,7 +590,7 @@ namespace CymeNix.SDUIElements
                 {
                     posy = gpix_y0 + (y * gpix_yNegHeight / yNumPoints);
 
-                    if (drawYical || y % 5 == 0)
+                    if (drawYTicks || y % 5 == 0)
                     {
                         v_src_pt = new PointF(gpix_x0 - ((y % 5 == 0) ? (y % 10 == 0 ? 5 : (4)) : (3)), posy);
                         v_dst_pt = new PointF(gpix_x0, posy);

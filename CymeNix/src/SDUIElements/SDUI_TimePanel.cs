@@ -107,13 +107,13 @@ namespace CymeNix.SDUIElements {
 			int label_points = t_points;
 			while (label_points < SDTime.T_Max && width * label_points / SDTime.T_Max < 28)
 				label_points *= 2;
-			bool drawTical = width / SDTime.T_Max >= 4;
+			bool drawTTicks = width / SDTime.T_Max >= 4;
 			using (Pen pen = new Pen(ForeColor))
 			using (SolidBrush brush = new SolidBrush(ForeColor)) {
 				g.DrawLine(pen, getXPos(0), y0, getXPos(SDTime.T_Max), y0);
 				for (int t = 0; t <= SDTime.T_Max; t++) {
 					float posx = getXPos(t);
-					if (drawTical || (SDTime.T_Max <= 275 ? t % t_interval == 0 : t % (2 * t_interval) == 0))
+					if (drawTTicks || (SDTime.T_Max <= 275 ? t % t_interval == 0 : t % (2 * t_interval) == 0))
 						g.DrawLine(pen, posx, y0 - (t % t_points == 0 ? 5 : 3), posx, y0);
 					if (t % label_points == 0 || (t == SDTime.T_Max && width * (t % label_points) / SDTime.T_Max >= 28)) {
 						string s = t.ToString();
