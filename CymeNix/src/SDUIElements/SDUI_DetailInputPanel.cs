@@ -800,17 +800,17 @@ namespace CymeNix.SDUIElements
             int t = detailValue.sdV.ref_time;
             double val = detailValue.sdV.ref_value;
 
-            PointF a = new PointF();
+            PointF anchor = new PointF();
             // The time is mapped to a pixel across the x axis. A zero value range gives a
             // non-finite y, which the check below skips.
-            a.X = (float)(gpix_x0 + t * gpix_xWidth / SDTime.T_Max);
-            a.Y = (float)(gpix_y0 - val * gpix_yTotalHeight / yAxisTotalValueRange);
+            anchor.X = (float)(gpix_x0 + t * gpix_xWidth / SDTime.T_Max);
+            anchor.Y = (float)(gpix_y0 - val * gpix_yTotalHeight / yAxisTotalValueRange);
 
-            if (SDValue.isValue(a.X) && SDValue.isValue(a.Y))
+            if (SDValue.isValue(anchor.X) && SDValue.isValue(anchor.Y))
             {
-                fillCircle(g, a.X, a.Y, 4f, Color.Silver);
+                fillCircle(g, anchor.X, anchor.Y, 4f, Color.Silver);
                 using (Pen pen = new Pen(uiValue.sdV.uiColor, 2.0f))
-                    g.DrawEllipse(pen, a.X - 4, a.Y - 4, 8f, 8f);
+                    g.DrawEllipse(pen, anchor.X - 4, anchor.Y - 4, 8f, 8f);
             }
         }
 
