@@ -147,8 +147,8 @@ namespace CymeNix.SDUIForms
                 // 768 so it cannot open off-screen.
                 this.StartPosition = FormStartPosition.Manual;
                 this.Location = new Point(0, 0);
-                this.Width    = (int)1280;
-                this.Height   = (int)768;
+                this.Width    = 1280;
+                this.Height   = 768;
             }
             else
             {
