@@ -15,8 +15,7 @@ namespace CymeNix.SDUIForms
 
         private void pictureBoxManagement_Click(object sender, EventArgs e)
         {
-            string link = "https://en.wikipedia.org/wiki/System_archetype#Examples_of_system_archetypes";
-            pdMain.OpenWebLink(link);
+            pdMain.OpenWebLink("https://en.wikipedia.org/wiki/System_archetype#Examples_of_system_archetypes");
         }
 
         /// <summary>
