@@ -685,28 +685,28 @@ namespace CymeNix.SDUIForms
             // Larger models get no view and no message.
             if (SDEngine.sdModel.sdInputAndTargetValues.Count <= 200) 
             {
-                var f = new SDUI_BalancedScorecardView();
-                f.init(SDEngine.sdModel);
-                f.Show();
+                var scorecardView = new SDUI_BalancedScorecardView();
+                scorecardView.init(SDEngine.sdModel);
+                scorecardView.Show();
             }
             this.Cursor = Cursors.Default;
         }
 
         void ui_desire_Click(object sender, EventArgs e)
         {
-            var mgmtms = new FormManagementModelScorecard(this);
+            var scorecardForm = new FormManagementModelScorecard(this);
             // Real clicks switch between the two scorecards. A call with null args always shows
             // the growth scorecard and makes the next real click show the first one.
             if (showFirstMgmtScorecard && (e != null)) {
                 showFirstMgmtScorecard = false;
-                mgmtms.pictureBoxManagement.Image = Properties.Resources.SD_Management_bscd_1024x768;
+                scorecardForm.pictureBoxManagement.Image = Properties.Resources.SD_Management_bscd_1024x768;
             }
             else {
                 showFirstMgmtScorecard = true;
-                mgmtms.pictureBoxManagement.Image = Properties.Resources.SD_Management_growth_bscd_1024x768;
+                scorecardForm.pictureBoxManagement.Image = Properties.Resources.SD_Management_growth_bscd_1024x768;
             }
             // Each call opens a new owned, non-modal window, so several can be open at once.
-            mgmtms.Show(this);
+            scorecardForm.Show(this);
         }
     }
 }
