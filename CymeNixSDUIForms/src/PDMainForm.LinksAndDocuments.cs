@@ -178,13 +178,13 @@ namespace CymeNix.SDUIForms
                     System.Threading.Thread.Sleep( 750 );
                     return true;
                 }
-                catch( Exception z )
+                catch( Exception ex )
                 {
                     // Process.Start failures, such as no registered browser or handler, land here
                     // and are shown with the exception message. The method then falls through and
                     // returns false.
                     SDUI_MessageBox.ShowWarning( "Could not open Website:" + Environment.NewLine + Environment.NewLine + "  " + my_web_link + Environment.NewLine + Environment.NewLine
-                                               + "Error:  '" + z.Message + "'" + Environment.NewLine + Environment.NewLine + "Please check your standard Webbrowser settings." + Environment.NewLine 
+                                               + "Error:  '" + ex.Message + "'" + Environment.NewLine + Environment.NewLine + "Please check your standard Webbrowser settings." + Environment.NewLine 
                                                + "Workaround: open your browser, then enter the link manually.", System.Windows.Forms.MessageBoxButtons.OK );
                 }
             }
@@ -243,11 +243,11 @@ namespace CymeNix.SDUIForms
                     }
                 }
             }
-            catch( Exception z )
+            catch( Exception ex )
             {
                 SDUI_MessageBox.ShowWarning( "Could not open File: " + Environment.NewLine + Environment.NewLine
                                            + full_file_path + Environment.NewLine + Environment.NewLine
-                                           + "System Error:  '" + z.Message + "'", MessageBoxButtons.OK );
+                                           + "System Error:  '" + ex.Message + "'", MessageBoxButtons.OK );
             }
             this.Cursor = Cursors.Default;
         }
@@ -388,14 +388,14 @@ namespace CymeNix.SDUIForms
                 // config opens in its associated editor.
                 OpenDocumentFile( myConfigFile );
             }
-            catch( Exception z )
+            catch( Exception ex )
             {
                 // This uses the plain MessageBox, not SDUI_MessageBox. It is reached only if
                 // resolving the path throws, because OpenDocumentFile catches its own errors.
                 // myConfigFile is still empty when OpenExeConfiguration fails.
                 MessageBox.Show( "could not open config file:" + Environment.NewLine + Environment.NewLine
                                + "  " + myConfigFile + Environment.NewLine + Environment.NewLine
-                               + "  " + z.Message + Environment.NewLine, "Error in Config File" );
+                               + "  " + ex.Message + Environment.NewLine, "Error in Config File" );
             }
         }
         private void homepageToolStripMenuItem_Click( object sender, EventArgs e )
