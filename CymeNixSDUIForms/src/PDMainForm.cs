@@ -441,11 +441,11 @@ namespace CymeNix.SDUIForms
                 {
                     if (SDSettings.uiSystemStartups <= 10)
                     {
-                        string aStr = "CymeNix (.NET) supports Simulation Models with up to 250 Input and 250 Target Values." + Environment.NewLine;
-                        aStr += "This Simulation Model has got " + SDEngine.sdModel.sdInputValues.Count.ToString() + " Input Values and " + SDEngine.sdModel.sdTargetValues.Count.ToString() + " Target Values." + Environment.NewLine + Environment.NewLine;
-                        aStr += "The Simulation should run flawlessly, but there could be delays in refreshing the User Interface." + Environment.NewLine;
-                        aStr += "Please continue with a little patience in working with this Simulation Model. Thank you!";
-                        uiTargetValuePanel.showToolTipText("Note:", aStr, 7500);
+                        string note = "CymeNix (.NET) supports Simulation Models with up to 250 Input and 250 Target Values." + Environment.NewLine;
+                        note += "This Simulation Model has got " + SDEngine.sdModel.sdInputValues.Count.ToString() + " Input Values and " + SDEngine.sdModel.sdTargetValues.Count.ToString() + " Target Values." + Environment.NewLine + Environment.NewLine;
+                        note += "The Simulation should run flawlessly, but there could be delays in refreshing the User Interface." + Environment.NewLine;
+                        note += "Please continue with a little patience in working with this Simulation Model. Thank you!";
+                        uiTargetValuePanel.showToolTipText("Note:", note, 7500);
                     }
                 }
 
