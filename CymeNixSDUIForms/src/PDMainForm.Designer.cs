@@ -14,7 +14,7 @@ public partial class PDMainForm : Form
     /// is the same 52 pixel step as the right-hand icons.
     /// </summary>
     private PictureBox ui_alrovio;
-    private ToolStripMenuItem? followMartinCalnovelOnClubhouseToolStripMenuItem;
+    private ToolStripMenuItem followMartinCalnovelOnClubhouseToolStripMenuItem;
 
     /// <summary>
     /// Builds the whole window. Every control is created first, then layout is suspended and the
