@@ -35,14 +35,14 @@ namespace CymeNix.SDUIForms
             pdMainForm.uiDetailInputPanel.UIV_TimeUpdated += uiv_TimeUpdated;
             pdMainForm.uiDetailValuesTable.UIV_TimeUpdated += uiv_TimeUpdated;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_SDUIInputValueCreated += uiv_SDUIInputValueCreated;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_SDUITargetValueCreated += uiv_SDUITargetValueCreated;
+            pdMainForm.uiInputValuePanel.UIV_SDUIInputValueCreated += uiv_SDUIInputValueCreated;
+            pdMainForm.uiTargetValuePanel.UIV_SDUITargetValueCreated += uiv_SDUITargetValueCreated;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_SDUIValue_Removed += uiv_SDUIValue_Removed;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_SDUIValue_Removed += uiv_SDUIValue_Removed;
+            pdMainForm.uiInputValuePanel.UIV_SDUIValue_Removed += uiv_SDUIValue_Removed;
+            pdMainForm.uiTargetValuePanel.UIV_SDUIValue_Removed += uiv_SDUIValue_Removed;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_InsertSDValueKeynameSelection += uiv_insertSDValueKeynameSelection;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_InsertSDValueKeynameSelection += uiv_insertSDValueKeynameSelection;
+            pdMainForm.uiInputValuePanel.UIV_InsertSDValueKeynameSelection += uiv_insertSDValueKeynameSelection;
+            pdMainForm.uiTargetValuePanel.UIV_InsertSDValueKeynameSelection += uiv_insertSDValueKeynameSelection;
 
             pdMainForm.uiDetailValuesTable.UIV_InputValueChanged += uiv_InputValueChanged;
 
@@ -54,17 +54,17 @@ namespace CymeNix.SDUIForms
             pdMainForm.uiSDValueEditor.UIV_FireInputValueChanged += uiv_InputValueChanged;
             pdMainForm.uiSDValueEditor.UTV_FireTargetFormulaChanged += utv_TargetFormulaChanged;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_ShowSDValueEditorPanel += uiv_showSDValueEditorPanel;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_ShowSDValueEditorPanel += uiv_showSDValueEditorPanel;
+            pdMainForm.uiInputValuePanel.UIV_ShowSDValueEditorPanel += uiv_showSDValueEditorPanel;
+            pdMainForm.uiTargetValuePanel.UIV_ShowSDValueEditorPanel += uiv_showSDValueEditorPanel;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_CommitSDValueEditorPanel += uiv_commitSDValueEditorPanel;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_CommitSDValueEditorPanel += uiv_commitSDValueEditorPanel;
+            pdMainForm.uiInputValuePanel.UIV_CommitSDValueEditorPanel += uiv_commitSDValueEditorPanel;
+            pdMainForm.uiTargetValuePanel.UIV_CommitSDValueEditorPanel += uiv_commitSDValueEditorPanel;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_HideSDValueEditorPanel += uiv_hideSDValueEditorPanel;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_HideSDValueEditorPanel += uiv_hideSDValueEditorPanel;
+            pdMainForm.uiInputValuePanel.UIV_HideSDValueEditorPanel += uiv_hideSDValueEditorPanel;
+            pdMainForm.uiTargetValuePanel.UIV_HideSDValueEditorPanel += uiv_hideSDValueEditorPanel;
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).UIV_SDValuePanel_Resized += uiv_InputValuePanel_Resized;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).UIV_SDValuePanel_Resized += uiv_TargetValuePanel_Resized;
+            pdMainForm.uiInputValuePanel.UIV_SDValuePanel_Resized += uiv_InputValuePanel_Resized;
+            pdMainForm.uiTargetValuePanel.UIV_SDValuePanel_Resized += uiv_TargetValuePanel_Resized;
 
             pdMainForm.uiDetailInputPanel.UIV_DetailInputPanel_Resized += uiv_DetailInputPanel_Resized;
             pdMainForm.uiResultGraphPanel.UIV_SDResultGraphPanel_Resized += uiv_ResultGraphPanel_Resized;
@@ -84,12 +84,12 @@ namespace CymeNix.SDUIForms
 
             this.pdMainForm.uiTimePanel.showCurrentDateTime();
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).updateUIValues();
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).updateUIValues();
+            pdMainForm.uiInputValuePanel.updateUIValues();
+            pdMainForm.uiTargetValuePanel.updateUIValues();
 
             this.pdMainForm.uiDetailInputPanel.refreshTextboxValues(true);
 
-            (pdMainForm.uiDetailInputPanel as SDUI_ResultGraphPanel).updateUITheme();
+            pdMainForm.uiDetailInputPanel.updateUITheme();
             this.pdMainForm.uiResultGraphPanel.updateUITheme();
 
             this.pdMainForm.uiDetailValuesTable.highlightCurrentTimeSymbol();
@@ -152,9 +152,9 @@ namespace CymeNix.SDUIForms
 
             if (sd_v.isInputValue)
             {
-                SDUI_Value uiv = (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).addNewUIValue(sd_v);
+                SDUI_Value uiv = pdMainForm.uiInputValuePanel.addNewUIValue(sd_v);
 
-                (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).rearrangeAllUIValues();
+                pdMainForm.uiInputValuePanel.rearrangeAllUIValues();
                 // Runs the change handler before opening the editor, so the editor shows the title
                 // already made unique and the evaluated results.
                 uiv_InputValueChanged(uiv, e);
@@ -166,9 +166,9 @@ namespace CymeNix.SDUIForms
             {
                 if (sd_v.isTargetKind)
                 {
-                    SDUI_Value uiv = (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).addNewUIValue(sd_v);
+                    SDUI_Value uiv = pdMainForm.uiTargetValuePanel.addNewUIValue(sd_v);
 
-                    (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).rearrangeAllUIValues();
+                    pdMainForm.uiTargetValuePanel.rearrangeAllUIValues();
                     utv_TargetFormulaChanged(uiv, e);
                     // for target values, clicking "Create New" should also make the editor panel appear to allow the values to be edited
                     uiv_showSDValueEditorPanel(uiv, e);
@@ -185,13 +185,13 @@ namespace CymeNix.SDUIForms
             SDUI_Value uiv = sender as SDUI_Value;
             if (uiv.sdV.isInputValue)
             {
-                (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).uiv_Remove_SDUIValue(uiv, e);
+                pdMainForm.uiInputValuePanel.uiv_Remove_SDUIValue(uiv, e);
             }
             else
             {
                 if (uiv.sdV.isTargetKind)
                 {
-                    (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).uiv_Remove_SDUIValue(uiv, e);
+                    pdMainForm.uiTargetValuePanel.uiv_Remove_SDUIValue(uiv, e);
                 }
             }
 
@@ -256,8 +256,8 @@ namespace CymeNix.SDUIForms
             // removed value.
             SDEngine.EvaluateAllTargets();
 
-            (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).updateUIValues();
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).updateUIValues();
+            pdMainForm.uiInputValuePanel.updateUIValues();
+            pdMainForm.uiTargetValuePanel.updateUIValues();
 
             // refresh graphs for all UIValues, since a removed input value may have been used in targetValue calculations
             pdMainForm.uiResultGraphPanel.updateUI(uiv);
@@ -280,7 +280,7 @@ namespace CymeNix.SDUIForms
                 // A right click leaves the detail input panel as is but still selects the value in
                 // the table and graph.
                 if (!rightClick)
-                    (pdMainForm.uiDetailInputPanel as SDUI_ResultGraphPanel).activateUI(uiv);
+                    pdMainForm.uiDetailInputPanel.activateUI(uiv);
             }
             pdMainForm.uiDetailValuesTable.activateUI(uiv);
             pdMainForm.uiResultGraphPanel.activateUI(uiv);
@@ -316,10 +316,10 @@ namespace CymeNix.SDUIForms
                 SDEngine.EvaluateAllTargets();
 
                 // update the UI renderings
-                (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).updateUIValues();
-                (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).updateUIValues();
+                pdMainForm.uiInputValuePanel.updateUIValues();
+                pdMainForm.uiTargetValuePanel.updateUIValues();
 
-                (pdMainForm.uiDetailInputPanel as SDUI_ResultGraphPanel).updateUI(input_uiv);
+                pdMainForm.uiDetailInputPanel.updateUI(input_uiv);
                 pdMainForm.uiDetailValuesTable.updateUI(input_uiv);
                 pdMainForm.uiResultGraphPanel.updateUI(input_uiv);
             }
@@ -352,8 +352,8 @@ namespace CymeNix.SDUIForms
                 SDEngine.EvaluateAllTargets();
 
                 // update the UI renderings
-                (pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).updateUIValues();
-                (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).updateUIValues();
+                pdMainForm.uiInputValuePanel.updateUIValues();
+                pdMainForm.uiTargetValuePanel.updateUIValues();
 
                 pdMainForm.uiDetailValuesTable.updateUI(target_uiv);
                 pdMainForm.uiResultGraphPanel.updateUI(target_uiv);
@@ -369,7 +369,7 @@ namespace CymeNix.SDUIForms
         private void uiv_InputValuePanel_Resized(object sender, EventArgs e)
         {
             // The input panel is hidden only when both value panels are minimized.
-            pdMainForm.uiInputValuePanel.Visible = !(pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).Minimized || !(pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).Minimized;
+            pdMainForm.uiInputValuePanel.Visible = !pdMainForm.uiInputValuePanel.Minimized || !pdMainForm.uiTargetValuePanel.Minimized;
             // When hidden, the target and detail panels move to its left edge; otherwise they sit
             // 4 px to its right.
             pdMainForm.uiTargetValuePanel.Left = pdMainForm.uiInputValuePanel.Visible ? pdMainForm.uiInputValuePanel.Right + 4 : pdMainForm.uiInputValuePanel.Left;
@@ -385,11 +385,11 @@ namespace CymeNix.SDUIForms
 
         private void uiv_TargetValuePanel_Resized(object sender, EventArgs e)
         {
-            pdMainForm.uiInputValuePanel.Visible = !(pdMainForm.uiInputValuePanel as SDUI_SDValuePanel).Minimized || !(pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).Minimized;
+            pdMainForm.uiInputValuePanel.Visible = !pdMainForm.uiInputValuePanel.Minimized || !pdMainForm.uiTargetValuePanel.Minimized;
 
             // The detail input panel shares the target panel's column, so minimizing the target
             // panel minimizes it too.
-            if ((pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).Minimized && !(pdMainForm.uiDetailInputPanel as SDUI_ResultGraphPanel).Minimized)
+            if (pdMainForm.uiTargetValuePanel.Minimized && !pdMainForm.uiDetailInputPanel.Minimized)
                 pdMainForm.uiDetailInputPanel.minimizePanel();
 
             pdMainForm.uiTargetValuePanel.Left = pdMainForm.uiInputValuePanel.Visible ? pdMainForm.uiInputValuePanel.Right + 4 : pdMainForm.uiInputValuePanel.Left;
@@ -409,7 +409,7 @@ namespace CymeNix.SDUIForms
             // The target panel ends 2 px above the detail input panel, then lays out its contents
             // for the new height.
             pdMainForm.uiTargetValuePanel.Height = pdMainForm.uiDetailInputPanel.Top - pdMainForm.uiTargetValuePanel.Top - 2;
-            (pdMainForm.uiTargetValuePanel as SDUI_SDValuePanel).layout_Components(this, null);
+            pdMainForm.uiTargetValuePanel.layout_Components(this, null);
         }
 
         private void uiv_ResultGraphPanel_Resized(object sender, EventArgs e)
