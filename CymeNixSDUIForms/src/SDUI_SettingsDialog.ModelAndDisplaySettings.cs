@@ -115,13 +115,13 @@ namespace CymeNix.SDUIForms
             // does a day the month lacks. A "-/-" month goes through getNrOfMonth, so the DateTime
             // depends on what that returns.
             int.TryParse(this.comboBoxStartYear.Text, out startYear);
-            int m = SDTime.getNrOfMonth(this.comboBoxStartMonth.Text);
+            int startMonth = SDTime.getNrOfMonth(this.comboBoxStartMonth.Text);
             int startDay;
             int.TryParse(this.comboBoxStartDay.Text, out startDay);
 
             if (startYear == 0) startYear = 2000;
-            if (startDay == 0 || startDay > DateTime.DaysInMonth(startYear, m)) startDay = 1;
-            SDEngine.sdModel.T_DayOne = new DateTime(startYear, m, startDay);
+            if (startDay == 0 || startDay > DateTime.DaysInMonth(startYear, startMonth)) startDay = 1;
+            SDEngine.sdModel.T_DayOne = new DateTime(startYear, startMonth, startDay);
 
             // Text that is not a number gives 0, raised to 10 below, as in the time steps handler.
             int timeMax;
@@ -160,7 +160,7 @@ namespace CymeNix.SDUIForms
 
             int startYear;
             int.TryParse(this.comboBoxStartYear.Text, out startYear);
-            int m = SDTime.getNrOfMonth(this.comboBoxStartMonth.Text);
+            int startMonth = SDTime.getNrOfMonth(this.comboBoxStartMonth.Text);
             int startDay;
             int.TryParse(this.comboBoxStartDay.Text, out startDay);
 
@@ -168,7 +168,7 @@ namespace CymeNix.SDUIForms
             // An empty or unparsable year counts as 2000, as in updateSDModelDateAndTime, because
             // DaysInMonth needs a year from 1 to 9999.
             if (startYear == 0) startYear = 2000;
-            for (int c = 1; c <= DateTime.DaysInMonth(startYear, m); c++)
+            for (int c = 1; c <= DateTime.DaysInMonth(startYear, startMonth); c++)
                 this.comboBoxStartDay.Items.Add(c.ToString());
 
             // Items holds strings. A day the new month lacks is reset to "1"; buttonToday_Click sets
