@@ -474,7 +474,7 @@ namespace CymeNix.SDUIForms
       string new_title = textBoxSDModelName.Text;
       if (string.IsNullOrWhiteSpace(new_title))
       {
-        new_title = "New SD Model";
+        new_title = SDModel.uiNewSDModelTitle;
         textBoxSDModelName.Text = new_title;
       }
       // The custom code is cut to its first two characters, lower-cased but not trimmed. Example:
