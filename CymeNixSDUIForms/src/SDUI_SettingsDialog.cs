@@ -436,9 +436,6 @@ namespace CymeNix.SDUIForms
 
             PDMain.Default.System_Website_Domain = SDSettings.uiWebsiteDomain;
 
-            // Reads the startup folder into a local that nothing below uses.
-            var homePath = Application.StartupPath;
-
             // Persists every value set above to the user configuration in a single write.
             PDMain.Default.Save();
 
