@@ -15,7 +15,7 @@ namespace CymeNix.SDUIForms
 
         /// <summary>
         /// Builds the four settings tabs; event handlers wired here must exist in the other partial
-        /// file.
+        /// files.
         /// </summary>
         private void InitializeComponent()
         {
