@@ -441,7 +441,7 @@ namespace CymeNix.SDUIForms
             if (startingUp && SDEngine.sdModel.isNewSDModel && e.CloseReason != CloseReason.ApplicationExitCall)
             {
                 // Any exception from exiting is swallowed so that form closing still finishes.
-                try { pdMain.ExitPDApplication(); } catch (Exception exc) { _ = exc.Message; }
+                try { pdMain.ExitPDApplication(); } catch (Exception) { }
             }
         }
 
